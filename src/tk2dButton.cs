@@ -1,0 +1,358 @@
+using UnityEngine;
+using System.Collections;
+
+public partial class tk2dButton : MonoBehaviour {
+
+	// Button down delegate
+	public delegate void ButtonHandlerDelegate(tk2dButton source);
+
+	// Go To Hunt
+	IEnumerator GoToHuntPage(float timer){
+		// After the delay, leaves the bow screen for level selection and turns on the bow decay
+		// display.
+		yield return new WaitForSeconds(timer);	
+
+		ProShopManager.isBowClicked					= false;	
+		ProShopManager.isLevelSelection				= true;
+		
+		BowDecay.showBowDecay = true;
+		
+	}
+	
+	IEnumerator StartMission(float timer){
+		yield return new WaitForSeconds(timer);
+		// Clears any pending continue-hunt prompt before leaving the scene.
+		if(ProShopManager.AskContinueHunt)
+		{
+			ProShopManager.AskContinueHunt	= false;
+		}
+		Resources.UnloadUnusedAssets();
+		// This method does not set LoadingScene.levelName, so the loading scene gets whatever
+		// level name it already holds.
+		Application.LoadLevel("LoadingScene");
+	}
+	
+	
+	IEnumerator AllowBack(float timer){
+		yield return new WaitForSeconds(timer);
+		// Clears isAccessoryBack only after the delay, so it stays set until then.
+		isAccessoryBack = false;
+	}
+	
+	IEnumerator BackToPos(float timer){
+		yield return new WaitForSeconds(timer);
+		Resources.UnloadUnusedAssets();
+		ProShopManager.isBowUpgrade	= false;
+		ProShopManager.isBowClicked	= true;
+	}
+
+	/// <summary>
+	/// Acts on the button's GameObject name after the delay, so names must match exactly, including
+	/// case. An unknown name does nothing.
+	/// </summary>
+	IEnumerator WaitForButtonGlow (float timer, GameObject targetObject) {
+		yield return new WaitForSeconds(timer);
+
+		if(targetObject.transform.name == "AreaBack_trophy"){
+			MainMenuScript.isAreaSelection	= false;
+		}
+		else if(targetObject.transform.name == "Area1")
+		{
+			// Saves the music volume before the scene change so the setting carries over.
+			PlayerPrefs.SetFloat ("BowHunter_MusicVolume", MainMenuScript.music_volume);
+			LoadingScene.levelName	= "TrophyRoom";
+			
+			Resources.UnloadUnusedAssets();
+			Application.LoadLevel("LoadingScene");
+		}
+		else if(targetObject.transform.name == "Area2")
+		{
+			PlayerPrefs.SetFloat ("BowHunter_MusicVolume", MainMenuScript.music_volume);
+		}
+		else if(targetObject.transform.name == "Area3")
+		{
+			PlayerPrefs.SetFloat ("BowHunter_MusicVolume", MainMenuScript.music_volume);
+		}
+		else if(targetObject.transform.name == "Area4")
+		{
+			PlayerPrefs.SetFloat ("BowHunter_MusicVolume", MainMenuScript.music_volume);
+		}
+
+			//BANK
+		else if(targetObject.transform.name == "Button_Bank")
+		{
+
+			ProShopManager.isInAppPurchase	= true;
+			ProShopManagerInAppBilling.intializeOpenIAB = true;
+
+		}
+
+		//SKIP BUTTON
+		else if(targetObject.transform.name == "SkipButton")
+		{
+			
+			LogoSponsorScript.StoreKeys();
+			LoadingScene.levelName	= "MainMenu";
+			Resources.UnloadUnusedAssets();
+			Application.LoadLevel("LoadingScene");
+		}
+		
+		//LOGIN BUTTON
+		else if(targetObject.transform.name == "LoginButton"){
+			
+			LogoSponsorScript.show_fb_prompt = false;
+		}
+		
+		else if(targetObject.transform.name == "TrophyBack")
+		{
+			LoadingScene.levelName	= "MainMenu";
+			Resources.UnloadUnusedAssets();
+			Application.LoadLevel("LoadingScene");
+		}
+		else if(targetObject.transform.name == "OptionBack")
+		{
+			MainMenuScript.isOption	= false;
+		}
+		else if(targetObject.transform.name == "Button_ProShop")
+		{
+			
+			ProShopManager.isInAppPurchase		= false;
+			ProShopManager.isMainProShop		= true;
+			ProShopManager.isBowClicked			= false;
+			ProShopManager.isClothingClicked	= false;
+			ProShopManager.isAccessoriesClicked	= false;
+			ProShopManager.isOpticsClicked		= false;
+		}
+		else if(targetObject.transform.name == "CreditBack")
+		{
+			MainMenuScript.isCredit	= false;
+		}
+		else if(targetObject.transform.name == "Profile_back_button")
+		{
+			MainMenuScript.StoreKeys();
+			
+			// The keys are stored every time, but the profile panel closes only when the text box
+			// is not empty.
+			if(!MainMenuScript.isTextBoxEmpty)
+			{
+				MainMenuScript.isProfile	= false;
+			}
+		}
+		else if(targetObject.transform.name == "Button_Quivers" && ProShopManager.isBowUpgrade)
+		{
+			ProShopManager.isBowUpgrade		= false;	
+			ProShopManager.isQuiverSelection = true;
+			Resources.UnloadUnusedAssets();				
+			ProShopManager.counterCheckScroll		=	false;
+		}
+		else if(targetObject.transform.name == "Button_RearSight" && ProShopManager.isBowUpgrade)
+		{
+			ProShopManager.isBowUpgrade		= false;	
+			ProShopManager.isRearSightSelection = true;
+			Resources.UnloadUnusedAssets();			
+			ProShopManager.counterCheckScroll		=	false;
+		}
+		else if(targetObject.transform.name == "Button_Stabilizers" && ProShopManager.isBowUpgrade)
+		{
+			ProShopManager.isBowUpgrade		= false;	
+			ProShopManager.isStabilizerSelection = true;
+			Resources.UnloadUnusedAssets();			
+			ProShopManager.counterCheckScroll		=	false;
+		}
+		else if(targetObject.transform.name == "Button_Arrows" && ProShopManager.isBowUpgrade)
+		{
+			ProShopManager.isBowUpgrade		= false;	
+			ProShopManager.isArrowSelection = true;
+			Resources.UnloadUnusedAssets();			
+			ProShopManager.counterCheckScroll		=	false;
+		}
+		
+		
+		
+		
+		else if(targetObject.transform.name == "Button_Start")
+		{
+			PlayerPrefs.SetFloat ("BowHunter_MusicVolume", MainMenuScript.music_volume);
+
+
+			GamePlayTutorial.FromScene = "StartScene";
+
+			// Marks the menu as already seen so later checks of this key find 1.
+			PlayerPrefs.SetInt("BowHunter_MenuForFirstTime",1);
+		
+			LoadingScene.levelName	= "ProShop";	
+			ProShopManager.isMainProShop		= true;
+			Resources.UnloadUnusedAssets();
+			Application.LoadLevel("LoadingScene");
+		}
+		else if(targetObject.transform.name == "Button_Credits")
+		{
+			MainMenuScript.isCredit		= true;
+			AutoScroll.isCreditClicked	= true;
+		}
+		else if(targetObject.transform.name == "Button_Trophy")
+		{
+			MainMenuScript.isAreaSelection	= true;
+		}
+		else if(targetObject.transform.name == "Button_Profile")
+		{
+			MainMenuScript.isProfile	= true;
+		}
+		else if(targetObject.transform.name == "Button_Options")
+		{
+			MainMenuScript.isOption	= true;
+		}
+		else if(targetObject.transform.name == "About")
+		{
+			
+		}
+		else if(targetObject.transform.name == "Term")
+		{
+			
+		}
+
+		// This second chain runs after the first, so one name can match in both. Button_Trophy
+		// sets both isAreaSelection and isPopupMain.
+		if(targetObject.transform.name == "Button_Trophy")
+		{
+			MainMenuScript.isPopupMain     = true;
+		}
+		
+		else if(targetObject.transform.name == "Button_Bow")
+		{
+			if(ProShopManager.isHunterClicked){
+				ProShopManager.isHunterClicked = false;
+			}
+
+			// Toggles between the main shop and the bow category. If the two flags are both true
+			// or both false, nothing changes.
+			if(ProShopManager.isMainProShop && !ProShopManager.isBowClicked)
+			{
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= false;
+				ProShopManager.isBowClicked		= true;	
+				ProShopManager.counterCheckScroll	=	false;
+			}
+			else if(!ProShopManager.isMainProShop && ProShopManager.isBowClicked)
+			{
+
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= true;
+				ProShopManager.isBowClicked		= false;						
+			}
+			
+		}
+
+		else if(targetObject.transform.name == "Button_Hunter"){
+			Resources.UnloadUnusedAssets();
+			if(ProShopManager.isMainProShop && !ProShopManager.isHunterClicked)
+			{
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isHunterClicked = true;
+			}
+		}
+		
+		else if(targetObject.transform.name == "Button_Clothing"){
+			if(ProShopManager.isHunterClicked){
+				ProShopManager.isHunterClicked = false;
+			}
+			Resources.UnloadUnusedAssets();
+			if(ProShopManager.isMainProShop && !ProShopManager.isClothingClicked){
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= false;
+				ProShopManager.isClothingClicked		= true;	
+			}
+			else if(!ProShopManager.isMainProShop && ProShopManager.isClothingClicked){
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= true;
+				ProShopManager.isClothingClicked		= false;						
+			}
+		}
+		
+		else if(targetObject.transform.name == "Button_Item")
+		{
+			if(ProShopManager.isHunterClicked){
+				ProShopManager.isHunterClicked = false;
+			}
+			Resources.UnloadUnusedAssets();	
+			Resources.UnloadUnusedAssets();
+			// Unlike the other categories this is not a toggle; it always leaves the main shop.
+			ProShopManager.isMainProShop	= false;
+			ProShopManager.isAccessoriesClicked	= true;	
+			currentpage = "AccessoryPage";
+		}
+		
+		else if(targetObject.transform.name == "Button_Optics")
+		{
+			if(ProShopManager.isHunterClicked){
+				ProShopManager.isHunterClicked = false;
+			}
+			Resources.UnloadUnusedAssets();
+			if(ProShopManager.isMainProShop && !ProShopManager.isOpticsClicked)
+			{
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= false;
+				ProShopManager.isOpticsClicked		= true;	
+			}
+			else if(!ProShopManager.isMainProShop && ProShopManager.isOpticsClicked)
+			{
+				Resources.UnloadUnusedAssets();
+				ProShopManager.isMainProShop	= true;
+				ProShopManager.isOpticsClicked		= false;						
+			}
+		}
+	}
+	
+	
+	void Update()
+	{
+		// No new press is accepted while buttonDown is true.
+		if (buttonDown)
+			return;
+
+		bool pressed = false;
+		
+		if (Input.multiTouchEnabled)
+		{
+			// Only the first touch that began this frame and hits this button unblocked counts;
+			// the loop stops after it.
+			for (int i = 0; i < Input.touchCount; ++i)
+			{
+				Touch t = Input.GetTouch(i);
+				if (t.phase != TouchPhase.Began)
+					continue;
+				
+				Ray ray = viewCamera.ScreenPointToRay(t.position);
+				RaycastHit hit;
+				// Tests only this button's collider; the huge distance makes the range effectively
+				// unlimited.
+				if (collider.Raycast(ray, out hit, 100000000.0f))
+				{
+					// if we're blocked by anything, ignore
+					bool blocked = Physics.Raycast(ray, hit.distance - 0.01f);
+					if (blocked)
+						continue;
+					
+					StartCoroutine(coHandleButtonPress(t.fingerId));
+					pressed = true;
+					break;
+				}
+			}
+		}
+		
+		// Mouse input is checked only when no touch pressed the button this frame; -1 stands for
+		// the mouse instead of a finger id.
+		if (pressed == false && Input.GetMouseButtonDown(0))
+		{
+			Ray ray = viewCamera.ScreenPointToRay(Input.mousePosition);
+			RaycastHit hit;
+			if (collider.Raycast(ray, out hit, 100000000.0f))
+			{
+				// if we're blocked by anything, ignore
+				bool blocked = Physics.Raycast(ray, hit.distance - 0.01f);
+				if (blocked == false)
+					StartCoroutine(coHandleButtonPress(-1));
+			}
+		}
+	}
+}
