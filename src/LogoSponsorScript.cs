@@ -349,6 +349,7 @@ public class LogoSponsorScript : MonoBehaviour {
                 SnapToCenter.currentArea = 1;
                 ProShopManager.ProgressionHuntNumber = 0;
                 GamePlayTutorial.FromScene = "LogoSponsor";
+                LoadingScene.levelName = "Hunt";
                 Resources.UnloadUnusedAssets();
                 Application.LoadLevel("LoadingScene");
             }

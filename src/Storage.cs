@@ -1151,4 +1151,13 @@ public class Storage : MonoBehaviour {
 		"Special 7:2 windage make this a perfect stabilizer for shooting.", 
 		"Weighty 3.3 mass but extra windy depth.",
 	};
+	
+	// The shop and the hunt pass the prices to int.Parse and test them for "na", so each price list keeps
+	// the number alone ("Price Cash: $50" becomes "50"), which the shop shows as the price.
+	static Storage() {
+		foreach (List<string> prices in new List<string>[] {Acessories_Cash, Acessories_Gold, BowPrice_Cash, BowPrice_Gold, ArrowPrice_Cash, ArrowPrice_Gold,
+			QuiverPrice_Cash, QuiverPrice_Gold, SightPrice_Cash, SightPrice_Gold, StabilizerPrice_Cash, StabilizerPrice_Gold})
+			for (int i = 0; i < prices.Count; i++)
+				prices[i] = prices[i].Substring(prices[i].LastIndexOfAny(new char[] {'$', ' '}) + 1);
+	}
 }

@@ -27,8 +27,7 @@ public partial class tk2dButton : MonoBehaviour {
 			ProShopManager.AskContinueHunt	= false;
 		}
 		Resources.UnloadUnusedAssets();
-		// This method does not set LoadingScene.levelName, so the loading scene gets whatever
-		// level name it already holds.
+		LoadingScene.levelName = "Hunt";
 		Application.LoadLevel("LoadingScene");
 	}
 	

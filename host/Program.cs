@@ -1,0 +1,51 @@
+// The start: does the Unity player's part. Loads a scene, runs frames and reads commands from standard input:
+// tap NAME, wait SECONDS, look, type TEXT, quit (end of input = quit).
+using System;
+using System.Globalization;
+using UnityEngine;
+
+public static class Program
+{
+	public static int Main(string[] args)
+	{
+		string scene = args.Length > 0 ? args[0] : "Logo&SponsorPage";
+		Scenes.Register();
+		UnityPlayer.Reset(typeof(Storage).Assembly);
+		UnityPlayer.LoadLevel(scene);
+		UnityPlayer.Frame();
+
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			line = line.Trim();
+			if (line.Length == 0) continue;
+			int space = line.IndexOf(' ');
+			string command = space < 0 ? line : line.Substring(0, space);
+			string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+			switch (command)
+			{
+				case "tap":
+					if (!UnityPlayer.Tap(rest)) Console.WriteLine("nothing to tap named \"" + rest + "\"");
+					break;
+				case "wait":
+					float seconds;
+					if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) UnityPlayer.Wait(seconds);
+					else Console.WriteLine("wait SECONDS");
+					break;
+				case "look":
+					foreach (string shown in UnityPlayer.Look()) Console.WriteLine(shown);
+					break;
+				case "type":
+					UnityPlayer.InputText = rest;
+					break;
+				case "quit":
+					return 0;
+				default:
+					Console.WriteLine("commands: tap NAME, wait SECONDS, look, type TEXT, quit");
+					break;
+			}
+			if (UnityPlayer.Output.Contains("[quit]")) return 0;
+		}
+		return 0;
+	}
+}

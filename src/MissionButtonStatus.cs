@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// A hunt type tab on the level page: shows its selected or unselected sprite.
+/// </summary>
+public class MissionButtonStatus : MonoBehaviour {
+
+	public bool isSelected;
+	public int selectedId;
+	public int unselectedId;
+
+	// Update is called once per frame
+	void Update () {
+		if (isSelected)
+		{
+			GetComponent<tk2dSprite>().spriteId = selectedId;
+		}
+		else
+		{
+			GetComponent<tk2dSprite>().spriteId = unselectedId;
+		}
+	}
+}

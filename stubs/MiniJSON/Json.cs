@@ -1,0 +1,65 @@
+// Stand-in for the MiniJSON script's Json.Deserialize (plain stand-in, hands on to System.Text.Json): objects as Dictionary<string, object>, arrays as List<object>.
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace MiniJSON
+{
+	public static class Json
+	{
+		// Numbers: long when integral, else double. Bad or missing text gives null.
+		public static object Deserialize(string json)
+		{
+			if (json == null)
+			{
+				return null;
+			}
+			try
+			{
+				using (JsonDocument doc = JsonDocument.Parse(json))
+				{
+					return ToObject(doc.RootElement);
+				}
+			}
+			catch (JsonException)
+			{
+				return null;
+			}
+		}
+
+		static object ToObject(JsonElement e)
+		{
+			switch (e.ValueKind)
+			{
+				case JsonValueKind.Object:
+					var dict = new Dictionary<string, object>();
+					foreach (JsonProperty p in e.EnumerateObject())
+					{
+						dict[p.Name] = ToObject(p.Value);
+					}
+					return dict;
+				case JsonValueKind.Array:
+					var list = new List<object>();
+					foreach (JsonElement item in e.EnumerateArray())
+					{
+						list.Add(ToObject(item));
+					}
+					return list;
+				case JsonValueKind.String:
+					return e.GetString();
+				case JsonValueKind.Number:
+					long l;
+					if (e.TryGetInt64(out l))
+					{
+						return l;
+					}
+					return e.GetDouble();
+				case JsonValueKind.True:
+					return true;
+				case JsonValueKind.False:
+					return false;
+				default:
+					return null;
+			}
+		}
+	}
+}

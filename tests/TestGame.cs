@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+/// <summary>Starts the game as the host does, on a fresh PlayerPrefs file of the test's own.</summary>
+public static class TestGame
+{
+	/// <summary>A new, empty PlayerPrefs file; keys set after this call are what the next Start reads.</summary>
+	public static void FreshPrefs()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "bowhunter-test-" + Guid.NewGuid().ToString("N") + ".prefs"));
+		UnityPlayer.Reset(typeof(Storage).Assembly);
+	}
+
+	/// <summary>Launches the game at a scene on the current PlayerPrefs file.</summary>
+	public static void Start(string scene)
+	{
+		Scenes.Start(scene);
+	}
+
+	public static bool Printed(string text)
+	{
+		return UnityPlayer.Output.Exists(l => l.Contains(text));
+	}
+}
