@@ -47,14 +47,17 @@ public class BowHunterMemory {
 	public static int GetSightEquipped() { return PlayerPrefs.GetInt(Storage.sightEquippedString); }
 	public static void SetSightEquipped(int sight) { PlayerPrefs.SetInt(Storage.sightEquippedString, sight); }
 	public static int GetStabilizerEquipped() { return PlayerPrefs.GetInt(Storage.stabilizerEquippedString); }
+	public static void SetStabilizerEquipped(int stabilizer) { PlayerPrefs.SetInt(Storage.stabilizerEquippedString, stabilizer); }
 	public static int GetQuiverEquipped() { return PlayerPrefs.GetInt(Storage.quiverEquippedString); }
+	public static void SetQuiverEquipped(int quiver) { PlayerPrefs.SetInt(Storage.quiverEquippedString, quiver); }
 	public static int GetCamouflageEquipped() { return PlayerPrefs.GetInt(Storage.camouflageEquippedString); }
+	public static void SetCamouflageEquipped(int camouflage) { PlayerPrefs.SetInt(Storage.camouflageEquippedString, camouflage); }
 
 	// Batteries and bait counts
 	public static int GetInfraredEquipped() { return PlayerPrefs.GetInt(Storage.infraredBatteryString); }
 	public static void SetInfraredEquipped(int count) { PlayerPrefs.SetInt(Storage.infraredBatteryString, count); }
-	// Its one caller (ProShopManager.2) checks PlayerPrefs.HasKey on the optics key before this read.
 	public static int GetRangefinderEquipped() { return PlayerPrefs.GetInt(Storage.rangefinderBatteryString); }
+	public static void SetRangefinderEquipped(int count) { PlayerPrefs.SetInt(Storage.rangefinderBatteryString, count); }
 	public static int GetThermalEquipped() { return PlayerPrefs.GetInt(Storage.thermalBatteryString); }
 	public static void SetThermalEquipped(int count) { PlayerPrefs.SetInt(Storage.thermalBatteryString, count); }
 	public static int GetSaltLickEquipped() { return PlayerPrefs.GetInt(Storage.saltLickString); }
@@ -62,6 +65,7 @@ public class BowHunterMemory {
 	public static int GetCornEquipped() { return PlayerPrefs.GetInt(Storage.cornString); }
 	public static void SetCornEquipped(int count) { PlayerPrefs.SetInt(Storage.cornString, count); }
 	public static int GetOpticsEquipped() { return PlayerPrefs.GetInt(Storage.opticsString); }
+	public static void SetOpticsEquipped(int optics) { PlayerPrefs.SetInt(Storage.opticsString, optics); }
 
 	// Progression
 	public static int GetProgressionHuntNumber() { return PlayerPrefs.GetInt(Storage.ProgressHuntNumber); }
@@ -169,6 +173,12 @@ public class BowHunterMemory {
 	public static int GetBow33Number() { return PlayerPrefs.GetInt(Storage.Bow33Number); }
 	public static int GetBow34Number() { return PlayerPrefs.GetInt(Storage.Bow34Number); }
 	public static int GetBow35Number() { return PlayerPrefs.GetInt(Storage.Bow35Number); }
+	// Marks item n of a kind owned (1) under its key, the Storage constant {Kind}{n}Number (e.g. Bow2Number).
+	public static void SetBowNumber(int bow, int have) { PlayerPrefs.SetInt("BowHunter_Bow" + bow + "Number", have); }
+	public static void SetSightNumber(int sight, int have) { PlayerPrefs.SetInt("BowHunter_Sight" + sight + "Number", have); }
+	public static void SetQuiverNumber(int quiver, int have) { PlayerPrefs.SetInt("BowHunter_Quiver" + quiver + "Number", have); }
+	public static void SetStabilizerNumber(int stabilizer, int have) { PlayerPrefs.SetInt("BowHunter_Stabilizer" + stabilizer + "Number", have); }
+	public static void SetOpticsNumber(int optics, int have) { PlayerPrefs.SetInt("BowHunter_Optics" + optics + "Number", have); }
 
 	// Bow wear: decay value and hunts since the last decay step
 	public static int GetBow1Decay() { return PlayerPrefs.GetInt(Storage.Bow1Decay); }

@@ -21,6 +21,8 @@ public class DeerAIScript : MonoBehaviour {
 		{
 			isDead = true;
 			GameManager.increase_deer_kill_count = true;
+			// The kill popup shows once the action camera has cleared its target.
+			GameManager.isPrompt = true;
 			
 			// The hunt's longest shot and largest deer, shown on the end screens.
 			float range = Vector3.Distance(transform.position, GameObject.FindWithTag("Player").transform.position);

@@ -411,6 +411,7 @@ public class LogoSponsorScript : MonoBehaviour {
 
 	void OnAuthCB(bool result) {
 		Debug.Log("GPGUI: Got Login Response: " + result);
+		if (!result) return;
         SkipLoginButton.SetActive(false);
         StartCoroutine(startGooglePlusLogin(1));
     }

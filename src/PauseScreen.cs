@@ -39,7 +39,7 @@ public class PauseScreen : MonoBehaviour
 		// Recomputed every frame from the recommended bow of the current progression hunt, so the
 		// price follows ProgressionHuntNumber as it changes. The price is half that bow's gold
 		// price, for example 900 becomes 450 with integer division.
-		bow_price=int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber])]);
+		bow_price=int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[System.Math.Max(ProShopManager.ProgressionHuntNumber-1,0)])-1]);
 		bow_price=bow_price/2;
 
 		// The displayed skip price and the amount charged are both bow_price, not skip_price.

@@ -5115,4 +5115,100 @@ public partial class ProShopManager : MonoBehaviour
 			adPopup.SetActive(false);
 		}
 	}
+
+	/// <summary>
+	/// The arrows' purchase rule for every other item: the balance must cover the price shown on
+	/// the page (equal is enough), which is debited and saved; otherwise the money or gold prompt
+	/// shows. A cash price of "na" hides the cash button, so it never reaches int.Parse here.
+	/// </summary>
+	static bool PayItem(bool gold, string cash_price, string gold_price)
+	{
+		if (!gold && Storage.totalMoney >= int.Parse (cash_price)) {
+			Storage.totalMoney -= int.Parse (cash_price);
+			BowHunterMemory.SetOBuck (Storage.totalMoney);
+			return true;
+		}
+		if (gold && Storage.totalGold >= int.Parse (gold_price)) {
+			Storage.totalGold -= int.Parse (gold_price);
+			BowHunterMemory.SetGold (Storage.totalGold);
+			return true;
+		}
+		if (gold) showGoldPrompt = true; else showMoneyPrompt = true;
+		return false;
+	}
+
+	/// <summary>
+	/// A page's cash or gold button buys the item on show and marks it owned: the stored number
+	/// (the bow page re-reads it every tick) and the count the other pages loaded at Start.
+	/// </summary>
+	public static void BuyItem(string button)
+	{
+		bool gold = button.EndsWith ("GoldButton") || button == "clothBuyGold";
+		int n;
+		if (button.StartsWith ("Bow")) {
+			n = WeaponSelectionButtonStatus.currentBow;
+			if (PayItem (gold, Storage.BowPrice_Cash[n - 1], Storage.BowPrice_Gold[n - 1])) BowHunterMemory.SetBowNumber (n, 1);
+		} else if (button.StartsWith ("Quiver")) {
+			n = WeaponSelectionButtonStatus.currentQuiver;
+			if (PayItem (gold, Storage.QuiverPrice_Cash[n - 1], Storage.QuiverPrice_Gold[n - 1])) {
+				BowHunterMemory.SetQuiverNumber (n, 1);
+				switch (n) { case 1: Quiver1count = 1; break; case 2: Quiver2count = 1; break; case 3: Quiver3count = 1; break; case 4: Quiver4count = 1; break; case 5: Quiver5count = 1; break; case 6: Quiver6count = 1; break; case 7: Quiver7count = 1; break; }
+			}
+		} else if (button.StartsWith ("Sight")) {
+			n = WeaponSelectionButtonStatus.currentRearsight;
+			if (PayItem (gold, Storage.SightPrice_Cash[n - 1], Storage.SightPrice_Gold[n - 1])) {
+				BowHunterMemory.SetSightNumber (n, 1);
+				switch (n) { case 2: Sight2Count = 1; break; case 3: Sight3Count = 1; break; case 4: Sight4Count = 1; break; case 5: Sight5Count = 1; break; case 6: Sight6Count = 1; break; case 7: Sight7Count = 1; break; case 8: Sight8Count = 1; break;
+					case 9: Sight9Count = 1; break; case 10: Sight10Count = 1; break; case 11: Sight11Count = 1; break; case 12: Sight12Count = 1; break; case 13: Sight13Count = 1; break; case 14: Sight14Count = 1; break; }
+			}
+		} else if (button.StartsWith ("Stabilizer")) {
+			n = WeaponSelectionButtonStatus.currentStabilizer;
+			if (PayItem (gold, Storage.StabilizerPrice_Cash[n - 1], Storage.StabilizerPrice_Gold[n - 1])) {
+				BowHunterMemory.SetStabilizerNumber (n, 1);
+				switch (n) { case 1: Stabilizer1Count = 1; break; case 2: Stabilizer2Count = 1; break; case 3: Stabilizer3Count = 1; break; case 4: Stabilizer4Count = 1; break; case 5: Stabilizer5Count = 1; break; case 6: Stabilizer6Count = 1; break; }
+			}
+		} else if (button.StartsWith ("Optics")) {
+			if (PayItem (gold, Storage.OpticsPrice_Cash[currentOptics - 1], Storage.OpticsPrice_Gold[currentOptics - 1])) {
+				BowHunterMemory.SetOpticsNumber (currentOptics, 1);
+				switch (currentOptics) { case 2: Optics2Count = 1; break; case 3: Optics3Count = 1; break; case 4: Optics4Count = 1; break; }
+			}
+		} else if (button.StartsWith ("Accessory")) {
+			// The page shows menu position p with Storage entry 3, 1, 0, 4, 2, 5, 6 and sells one
+			// more of a counted item (battery, salt lick, corn); the energy drink and the munch keep
+			// no count.
+			n = new int[] {3, 1, 0, 4, 2, 5, 6}[currentAccessory - 1];
+			if (currentAccessory != 1 && currentAccessory != 4 && PayItem (gold, Storage.Acessories_Cash[n], Storage.Acessories_Gold[n])) {
+				switch (currentAccessory) {
+				case 2: BowHunterMemory.SetInfraredEquipped (++infraredBatteryCount); break;
+				case 3: BowHunterMemory.SetRangefinderEquipped (++rangeFinderBatteryCount); break;
+				case 5: BowHunterMemory.SetThermalEquipped (++thermalBatteryCount); break;
+				case 6: BowHunterMemory.SetSaltLickEquipped (++ThrowFood.saltlickNumber); break;
+				case 7: BowHunterMemory.SetCornEquipped (++ThrowFood.cornNumber); break;
+				}
+			}
+		} else if (button.StartsWith ("cloth")) {
+			// Woodland, the outfit on sale, at the 400 cash or 100 gold the page shows.
+			if (currentCloth == 2 && PayItem (gold, "400", "100")) {
+				camouflageEquipped = 2;
+				BowHunterMemory.SetCamouflageEquipped (camouflageEquipped);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A page's equip button (shown for an owned item) equips the item on show: the equipped id
+	/// the pages read, saved where the game keeps it.
+	/// </summary>
+	public static void EquipItem(string button)
+	{
+		switch (button) {
+		case "BowEquipButton": SelectedBow = bowEquipped = WeaponSelectionButtonStatus.currentBow; BowHunterMemory.SetBowEquipped (SelectedBow); break;
+		case "ArrowEquipButton": arrowEquipped = WeaponSelectionButtonStatus.currentArrow; BowHunterMemory.SetArrowEquipped (arrowEquipped); break;
+		case "QuiverEquipButton": quiverEquiped = WeaponSelectionButtonStatus.currentQuiver; BowHunterMemory.SetQuiverEquipped (quiverEquiped); break;
+		case "SightEquipButton": sightEquiped = WeaponSelectionButtonStatus.currentRearsight; BowHunterMemory.SetSightEquipped (sightEquiped); break;
+		case "StabilizerEquipButton": stabilizerEquiped = WeaponSelectionButtonStatus.currentStabilizer; BowHunterMemory.SetStabilizerEquipped (stabilizerEquiped); break;
+		case "OpticsEquipButton": OpticsEquiped = currentOptics; BowHunterMemory.SetOpticsEquipped (OpticsEquiped); break;
+		case "ClothEquipButton": ClothingSelectionManager.OutFitNumber = currentCloth; break;
+		}
+	}
 }

@@ -156,8 +156,7 @@ public class Storage : MonoBehaviour {
 	public const string Optics6Number						= "BowHunter_Optics6Number";				// Optics6 have or not have
 	
 	/// <summary>
-	/// Bow ownership keys numbered 1 to 35. BowName has only 34 names, so the last key has no name
-	/// entry.
+	/// Bow ownership keys numbered 1 to 35, one per BowName entry.
 	/// </summary>
 	public const string Bow1Number							= "BowHunter_Bow1Number";					// Bow 1 have or not have
 	public const string Bow2Number							= "BowHunter_Bow2Number";					// Bow 2 have or not have
@@ -341,12 +340,11 @@ public class Storage : MonoBehaviour {
 	public static float levelMoney							= 0;										// Level up money
 	public static float levelGold							= 0;										// Level up gold
 	/// <summary>
-	/// Never assigned here, so these lists are null until other code creates them, and reading them
-	/// before then throws.
+	/// The four optics of the shop's optics page, in its order; the first is owned from the start.
 	/// </summary>
-	public static List<string> OpticsDesc;
-	public static List<string> OpticsPrice_Cash;
-	public static List<string> OpticsPrice_Gold;
+	public static List<string> OpticsDesc = new List<string>{"Rangefinder, +/- 5 yards.", "Rangefinder, +/- 3 yards.", "Rangefinder, +/- 2 yards.", "Rangefinder, +/- 0 yards."};
+	public static List<string> OpticsPrice_Cash = new List<string>{"0", "500", "1500", "3000"};
+	public static List<string> OpticsPrice_Gold = new List<string>{"0", "50", "150", "300"};
 	
 	/// <summary>
 	/// Ten win messages. Callers index this array, so an index past 9 throws
@@ -442,7 +440,7 @@ public class Storage : MonoBehaviour {
 	};	
 	
 	/// <summary>
-	/// Holds 37 ids ("0" to "36"), more than the 34 names, 36 speed entries and 35 draw weights.
+	/// Holds 37 ids ("0" to "36"), more than the 35 names, 36 speed entries and 35 draw weights.
 	/// Only indexes present in every list being read can be shown safely.
 	/// </summary>
 	public static List<string> BowID = new List<string> {	"0","1","2","3","4","5","6","7","8","9",
@@ -451,7 +449,7 @@ public class Storage : MonoBehaviour {
 		"30","31","32","33","34","35","36"};
 	
 	/// <summary>
-	/// 34 names. Bow index i matches ownership key Bow{i+1}Number, for example index 0, "Mach 1",
+	/// 35 names. Bow index i matches ownership key Bow{i+1}Number, for example index 0, "Mach 1",
 	/// goes with Bow1Number.
 	/// </summary>
 	public static List<string> BowName = new List<string>{"Mach 1", 
@@ -487,7 +485,8 @@ public class Storage : MonoBehaviour {
 		"Steel Ghost", 
 		"Tsunami", 
 		"Ghost", 
-		"Sniper"
+		"Sniper",
+		"Bow 35"
 	};
 	
 	/// <summary>
@@ -573,7 +572,7 @@ public class Storage : MonoBehaviour {
 	};
 	
 	/// <summary>
-	/// 34 hit power values, one per bow name, rising steadily from 925 N to 6790 N.
+	/// 35 hit power values, one per bow name, rising steadily from 925 N to 6790 N.
 	/// </summary>
 	public static List<string> HitPower=new List<string>{"925 N", 
 		"1150 N", 
@@ -609,10 +608,11 @@ public class Storage : MonoBehaviour {
 		"5912 N", 
 		"6218 N", 
 		"6790 N",
+		"6790 N",
 	};
 	
 	/// <summary>
-	/// 34 ranges, aligned with BowName.
+	/// 35 ranges, aligned with BowName.
 	/// </summary>
 	public static List<string> BowRange=new List<string>{"50 m", 
 		"70 m", 
@@ -647,6 +647,7 @@ public class Storage : MonoBehaviour {
 		"130 m", 
 		"130 m", 
 		"130 m", 
+		"130 m",
 		"130 m",
 	};
 	
@@ -700,7 +701,7 @@ public class Storage : MonoBehaviour {
 	};
 	
 	/// <summary>
-	/// 34 cash prices, aligned with BowName. Index 33, "Sniper", costs $7000.
+	/// 35 cash prices, aligned with BowName. Index 33, "Sniper", costs $7000; index 34 has none ("na": gold only).
 	/// </summary>
 	public static List<string> BowPrice_Cash = new List<string>{"Price Cash: $100",
 		"Price Cash: $100",
@@ -736,10 +737,11 @@ public class Storage : MonoBehaviour {
 		"Price Cash: $5000",
 		"Price Cash: $5500",
 		"Price Cash: $7000",
+		"na",
 	};
 	
 	/// <summary>
-	/// 35 gold prices, one more than BowName, and the sequence is not strictly rising (2400 is
+	/// 35 gold prices, aligned with BowName, and the sequence is not strictly rising (2400 is
 	/// followed by 2300).
 	/// </summary>
 	public static List<string> BowPrice_Gold = new List<string>{"Price Gold: 15",

@@ -230,12 +230,12 @@ public class TrophyRoomManager : MonoBehaviour
 		PlayerBadge.GetComponent<tk2dSprite>().spriteId = BadgeID[level-1];
 		
 		
-		currentBowNumber =(BowHunterMemory.GetBowEquipped() != 0 ) ? BowHunterMemory.GetBowEquipped():0;
+		currentBowNumber =(BowHunterMemory.GetBowEquipped() != 0 ) ? BowHunterMemory.GetBowEquipped():1;
 		currentArrowNumber =(BowHunterMemory.GetArrowEquipped() != 0 ) ? BowHunterMemory.GetArrowEquipped():0;
 		currentSightNumber =(BowHunterMemory.GetSightEquipped() != 0 ) ? BowHunterMemory.GetSightEquipped():0;
 	    
-		// Bow numbers are 1-based here while arrow and sight numbers index from 0; an equipped bow
-		// of 0 gives index -1 and throws.
+		// Bow numbers are 1-based here while arrow and sight numbers index from 0; with no bow saved
+		// yet (the shop not visited) the first bow, which every player owns, is shown.
 		currentBow.text = TrophyRoomListInit.BowName[currentBowNumber -1];
 		BowImage.GetComponent<tk2dSprite>().spriteId = BowSprites[currentBowNumber -1];  
 		

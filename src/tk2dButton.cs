@@ -86,6 +86,19 @@ public partial class tk2dButton : MonoBehaviour {
 
 		}
 
+		//IN-HUNT SHOP
+		else if(targetObject.transform.name == "saltlickCashPurchaseButton") { InGamePurchaseScreen.buy_saltlick_cash = true; }
+		else if(targetObject.transform.name == "saltlickGoldPurchaseButton") { InGamePurchaseScreen.buy_saltlick_gold = true; }
+		else if(targetObject.transform.name == "cornCashPurchaseButton") { InGamePurchaseScreen.buy_corn_cash = true; }
+		else if(targetObject.transform.name == "cornGoldPurchaseButton") { InGamePurchaseScreen.buy_corn_gold = true; }
+		else if(targetObject.transform.name == "arrowCashPurchaseButton") { InGamePurchaseScreen.buy_arrow_cash = true; }
+		else if(targetObject.transform.name == "arrowGoldPurchaseButton") { InGamePurchaseScreen.buy_arrow_gold = true; }
+		else if(targetObject.transform.name == "timePurchaseButton") { MissionControl.increaseTimer = true; }
+		else if(targetObject.transform.name == "purchaseCancelButton") { InGamePurchaseScreen.isCancel = true; }
+		else if(targetObject.transform.name == "closeGoldPromptButton") { InGamePurchaseScreen.closeGoldPrompt = true; }
+		else if(targetObject.transform.name == "closeOBuckPromptButton") { InGamePurchaseScreen.closeOBuckPrompt = true; }
+		else if(targetObject.transform.name == "goToProShopButton") { InGamePurchaseScreen.goToProShop = true; }
+
 		//SKIP BUTTON
 		else if(targetObject.transform.name == "SkipButton")
 		{
@@ -101,6 +114,10 @@ public partial class tk2dButton : MonoBehaviour {
 			
 			LogoSponsorScript.show_fb_prompt = false;
 		}
+		else if(targetObject.transform.name == "Male_check") { LogoSponsorScript.male_clicked = true; }
+		else if(targetObject.transform.name == "Female_check") { LogoSponsorScript.female_clicked = true; }
+		else if(targetObject.transform.name == "FB_Login_button") { LogoSponsorScript.showFBLoginWindow = true; }
+		else if(targetObject.transform.name == "Google_Login_Button") { LogoSponsorScript.googlePlusCalled = true; }
 		
 		else if(targetObject.transform.name == "TrophyBack")
 		{
@@ -108,6 +125,16 @@ public partial class tk2dButton : MonoBehaviour {
 			Resources.UnloadUnusedAssets();
 			Application.LoadLevel("LoadingScene");
 		}
+		else if(targetObject.transform.name == "Place1") { TrophyRoomManager.Place1Clicked = true; TrophyRoomManager.clickedBaseNumber = 1; }
+		else if(targetObject.transform.name == "Place2") { TrophyRoomManager.Place2Clicked = true; TrophyRoomManager.clickedBaseNumber = 2; }
+		else if(targetObject.transform.name == "Place3") { TrophyRoomManager.Place3Clicked = true; TrophyRoomManager.clickedBaseNumber = 3; }
+		else if(targetObject.transform.name == "Place4") { TrophyRoomManager.Place4Clicked = true; TrophyRoomManager.clickedBaseNumber = 4; }
+		else if(targetObject.transform.name == "Place5") { TrophyRoomManager.Place5Clicked = true; TrophyRoomManager.clickedBaseNumber = 5; }
+		else if(targetObject.transform.name == "Place6") { TrophyRoomManager.Place6Clicked = true; TrophyRoomManager.clickedBaseNumber = 6; }
+		else if(targetObject.transform.name.StartsWith("Head") || targetObject.transform.name.StartsWith("Antler")) { TrophyRoomManager.spriteId = targetObject.GetComponent<tk2dSprite>().spriteId; TrophyRoomManager.ChangeHeadAntlerImage = true; }
+		else if(targetObject.transform.name == "FacebookButton") { TrophyRoomManager.isFacebookTrophy = true; }
+		else if(targetObject.transform.name == "ShareButton") { TrophyRoomManager.close_facebook_prompt = true; }
+		else if(targetObject.transform.name == "aimSpeedMultiplier") { PlayerControlScript.isAimSpeedMultiplier = true; }
 		else if(targetObject.transform.name == "OptionBack")
 		{
 			MainMenuScript.isOption	= false;
@@ -300,6 +327,24 @@ public partial class tk2dButton : MonoBehaviour {
 				ProShopManager.isOpticsClicked		= false;						
 			}
 		}
+		//PRO SHOP ITEM PAGES: choose an item, buy it (the arrows' buttons raise their page's flags), equip it
+		else if(targetObject.transform.name.StartsWith("BowItem")) { WeaponSelectionButtonStatus.currentBow = int.Parse(targetObject.transform.name.Substring(7)); }
+		else if(targetObject.transform.name.StartsWith("ArrowItem")) { WeaponSelectionButtonStatus.currentArrow = int.Parse(targetObject.transform.name.Substring(9)); }
+		else if(targetObject.transform.name.StartsWith("QuiverItem")) { WeaponSelectionButtonStatus.currentQuiver = int.Parse(targetObject.transform.name.Substring(10)); }
+		else if(targetObject.transform.name.StartsWith("SightItem")) { WeaponSelectionButtonStatus.currentRearsight = int.Parse(targetObject.transform.name.Substring(9)); }
+		else if(targetObject.transform.name.StartsWith("StabilizerItem")) { WeaponSelectionButtonStatus.currentStabilizer = int.Parse(targetObject.transform.name.Substring(14)); }
+		else if(targetObject.transform.name.StartsWith("OpticsItem")) { ProShopManager.currentOptics = int.Parse(targetObject.transform.name.Substring(10)); }
+		else if(targetObject.transform.name.StartsWith("AccessoryItem")) { ProShopManager.currentAccessory = int.Parse(targetObject.transform.name.Substring(13)); }
+		else if(targetObject.transform.name.StartsWith("ClothItem") && !targetObject.GetComponent<WeaponSelectionButtonStatus>().locked) { ProShopManager.currentCloth = int.Parse(targetObject.transform.name.Substring(9)); }
+		else if(targetObject.transform.name == "BowUpgradeButton") { ProShopManager.isBowClicked = false; ProShopManager.isBowUpgrade = true; }
+		else if(targetObject.transform.name == "ArrowCashButton") { ProShopManager.ArrowPurchased_cash = true; }
+		else if(targetObject.transform.name == "ArrowGoldButton") { ProShopManager.ArrowPurchased_gold = true; }
+		else if(targetObject.transform.name == "BowCashButton" || targetObject.transform.name == "BowGoldButton" || targetObject.transform.name == "QuiverCashButton" || targetObject.transform.name == "QuiverGoldButton"
+			|| targetObject.transform.name == "SightCashButton" || targetObject.transform.name == "SightGoldButton" || targetObject.transform.name == "StabilizerCashButton" || targetObject.transform.name == "StabilizerGoldButton"
+			|| targetObject.transform.name == "OpticsCashButton" || targetObject.transform.name == "OpticsGoldButton" || targetObject.transform.name == "AccessoryCashButton" || targetObject.transform.name == "AccessoryGoldButton"
+			|| targetObject.transform.name == "clothBuyCash" || targetObject.transform.name == "clothBuyGold") { ProShopManager.BuyItem(targetObject.transform.name); }
+		else if(targetObject.transform.name == "BowEquipButton" || targetObject.transform.name == "ArrowEquipButton" || targetObject.transform.name == "QuiverEquipButton" || targetObject.transform.name == "SightEquipButton"
+			|| targetObject.transform.name == "StabilizerEquipButton" || targetObject.transform.name == "OpticsEquipButton" || targetObject.transform.name == "ClothEquipButton") { ProShopManager.EquipItem(targetObject.transform.name); }
 	}
 	
 	

@@ -6,5 +6,6 @@ public static class GuiDemoScene
 {
 	public static void Build()
 	{
+		new GameObject("gui_demo").AddComponent<gui_demo>();
 	}
 }

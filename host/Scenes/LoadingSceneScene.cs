@@ -6,5 +6,6 @@ public static class LoadingSceneScene
 {
 	public static void Build()
 	{
+		new GameObject("LoadingScene").AddComponent<LoadingScene>();
 	}
 }

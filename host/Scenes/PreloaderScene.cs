@@ -6,5 +6,6 @@ public static class PreloaderScene
 {
 	public static void Build()
 	{
+		new GameObject("Preloader").AddComponent<Preloader>();
 	}
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class GameServerStandIn
 {
-	// Every request received since launch: "path json" (the json= text URL-decoded), in order.
+	// Every request received since launch: "path json" (the json= text URL-decoded), in order; each is also printed.
 	public static List<string> Received = new List<string>();
 
 	static int lastPlayerId;
@@ -36,6 +36,7 @@ public static class GameServerStandIn
 			}
 		}
 		Received.Add(path + " " + json);
+		UnityPlayer.Print("[server] " + path + " " + json);
 
 		error = null;
 		if (path.EndsWith("/api-player/create"))

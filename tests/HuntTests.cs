@@ -1,0 +1,289 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The hunt scene (host/Scenes/HuntScene.cs): start overlay, shooting, HUD controls, mission rules and pause.
+public class HuntTests
+{
+	// The hunt as the shop leaves it: the shop reads the save into these statics (hunt number, equipped arrow and its stock).
+	static void Load(int hunt, int arrows, int arrowType = 2)
+	{
+		TestGame.FreshPrefs();
+		Scenes.Register();
+		ProShopManager.ProgressionHuntNumber = hunt;
+		ProShopManager.arrowEquipped = arrowType;
+		typeof(ProShopManager).GetField("Arrow" + arrowType + "Count").SetValue(null, arrows);
+		UnityPlayer.LoadLevel("Hunt");
+	}
+
+	static void Hunt(int hunt, int arrows)
+	{
+		Load(hunt, arrows);
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+	}
+
+	// Aim at the deer, raise the bow, shoot.
+	static void Shoot(string deer)
+	{
+		UnityPlayer.Tap(deer);
+		UnityPlayer.Tap("zoom");
+		UnityPlayer.Tap("shootButton");
+		UnityPlayer.Wait(0.5f);
+	}
+
+	static void Until(Func<bool> done)
+	{
+		for (int i = 0; i < 20000 && !done(); i++) UnityPlayer.Frame();
+	}
+
+	static MissionControl Mission { get { return GameObject.Find("GameManager").GetComponent<MissionControl>(); } }
+
+	[Fact]
+	public void HuntOnTheStartOverlayTurnsTheHuntOn()
+	{
+		Load(1, 5);
+		Assert.Contains("Hunt: texture Hunt", UnityPlayer.Look());
+		Assert.Null(GameObject.Find("FPSCamera"));
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(1.5f);
+		Assert.False(GameManager.isSceneStart);
+		Assert.NotNull(GameObject.Find("FPSCamera"));
+		Assert.Null(GameObject.Find("Hunt"));
+		Assert.Contains("timerText: 02:59", UnityPlayer.Look());
+		Assert.Contains("objectiveText: Kill one deer for Venison", UnityPlayer.Look());
+		Assert.Contains("ArrowCounter: 5", UnityPlayer.Look());
+	}
+
+	[Fact]
+	public void ProShopOnTheStartOverlayGoesToTheShop()
+	{
+		Load(2, 5);
+		UnityPlayer.Tap("ProShop");
+		Assert.Equal("ProShop", LoadingScene.levelName);
+		Assert.True(ProShopManager.isMainProShop);
+		Assert.True(TestGame.Printed("[scene] LoadingScene"));
+	}
+
+	[Fact]
+	public void ADeerHitByThePlayersShotDiesAndCountsAsAKill()
+	{
+		Hunt(4, 5);
+		Shoot("Deer2");
+		Assert.True(GameObject.Find("Deer2").GetComponent<DeerAIScript>().isDead);
+		Assert.Equal(1, GameManager.deerKilled);
+		Assert.Equal(1, PlayerControlScript.arrowsFired);
+		Assert.Equal(4, PlayerPrefs.GetInt("BowHunter_Arrow2Number"));
+		Assert.Contains("ArrowCounter: 4", UnityPlayer.Look());
+		Assert.Contains("KillCount: texture 1", UnityPlayer.Look());
+		Assert.Contains("KillPopup: sprite 5", UnityPlayer.Look());
+		// The map shows the live deer again after a 5 s on / 4 s off blink.
+		UnityPlayer.Wait(10);
+		Assert.Contains("Deer1Icon: texture mapIcon", UnityPlayer.Look());
+		Assert.DoesNotContain("Deer2Icon: texture mapIcon", UnityPlayer.Look());
+		Assert.DoesNotContain("KillPopup: sprite 5", UnityPlayer.Look());
+	}
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(9)]
+	[InlineData(18)]
+	public void TheArrowCountIsKeptUnderTheEquippedArrowType(int type)
+	{
+		Load(2, 5, type);
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+		Shoot("Player");
+		Assert.Equal(4, PlayerPrefs.GetInt("BowHunter_Arrow" + type + "Number"));
+		Assert.False(PlayerPrefs.HasKey("BowHunter_Arrow" + (type % 18 + 1) + "Number"));
+	}
+
+	[Fact]
+	public void ShootingWithNoArrowsLeftOpensTheArrowShopAndFiresNothing()
+	{
+		Hunt(5, 0);
+		Until(() => GameManager.isPurchasePrompt);   // an empty quiver opens the arrow shop at once
+		GameManager.isPurchasePrompt = false;   // the shop's cancel
+		UnityPlayer.Wait(0.1f);
+		InGamePurchaseSnapToCenter.currentArea = 0;
+		UnityPlayer.Tap("Deer1");
+		UnityPlayer.Tap("shootButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.True(GameManager.isPurchasePrompt);
+		Assert.Equal(2, InGamePurchaseSnapToCenter.currentArea);
+		Assert.Equal(0, PlayerControlScript.arrowsFired);
+		Assert.False(GameObject.Find("Deer1").GetComponent<DeerAIScript>().isDead);
+	}
+
+	[Fact]
+	public void BaitIsThrownFromTheTreeStandUntilThePlayerJumpsDown()
+	{
+		Load(2, 5);
+		ThrowFood.saltlickNumber = 2;
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("saltlickButton");
+		Assert.Equal(1, ThrowFood.saltlickNumber);
+		Assert.Equal(1, PlayerPrefs.GetInt("BowHunter_SaltLickEquipped"));
+		Assert.Contains("SaltLickNumber: 1", UnityPlayer.Look());
+		UnityPlayer.Tap("cornButton");   // none left: the shop opens on corn
+		UnityPlayer.Wait(0.1f);
+		Assert.Equal(3, InGamePurchaseSnapToCenter.currentArea);
+		GameManager.isPurchasePrompt = false;
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("jumpButton");
+		Assert.Equal(new Vector3(5, 0, 5), GameObject.Find("Player").transform.position);
+		Assert.False(ThrowFood.canThrow);
+		Assert.Null(GameObject.Find("saltlickButton"));
+		Assert.Null(GameObject.Find("jumpButton"));
+	}
+
+	[Fact]
+	public void OpticsZoomAndAimSpeed()
+	{
+		Hunt(1, 5);
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.True(TextureEdit.showBinoculars);
+		Assert.Null(GameObject.Find("shootButton"));
+		UnityPlayer.Tap("ZoominButton");
+		Assert.True(OpticsScript.zoomin);
+		UnityPlayer.Tap("ZoomoutButton");
+		Assert.True(OpticsScript.zoomout && !OpticsScript.zoomin);
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.False(TextureEdit.showBinoculars || OpticsScript.zoomout);
+		Assert.NotNull(GameObject.Find("shootButton"));
+		UnityPlayer.Tap("aimSpeedMultiplier");
+		UnityPlayer.Wait(0.2f);
+		Assert.Contains("aimSpeedMultiplier: sprite 11", UnityPlayer.Look());
+		Assert.Equal(new Vector2(26, 26), GameObject.Find("joystickRight").GetComponent<EasyJoystick>().speed);
+	}
+
+	[Fact]
+	public void InfraredSpendsItsBatteryAndThermalWithoutOneOpensTheShop()
+	{
+		Load(1, 5);
+		ProShopManager.infraredBatteryCount = 1;
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("infraredButton");
+		GameObject playerCamera = GameObject.Find("Player/playerCamera");
+		Assert.True(playerCamera.GetComponent<PP_NightVisionViewer>().enabled);
+		UnityPlayer.Wait(37);   // nine 4 s battery frames
+		Assert.False(playerCamera.GetComponent<PP_NightVisionViewer>().enabled);
+		Assert.Equal(0, PlayerPrefs.GetInt("BowHunter_InfraredBatteryEquipped"));
+		UnityPlayer.Tap("thermalButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.Null(GameObject.Find("Player/playerCamera/thermalCamera"));
+		Assert.Equal(6, InGamePurchaseSnapToCenter.currentArea);
+	}
+
+	[Fact]
+	public void TheClockCountsDownWithAlarmsAndTheHuntIsLostAtZero()
+	{
+		Hunt(1, 5);
+		Assert.Contains("timerText: 03:00", UnityPlayer.Look());
+		Until(() => MissionControl.missionTime == 89);
+		UnityPlayer.Frame();
+		Assert.Equal("alert2", Mission.alert.NormalTexture.name);
+		Assert.Contains("timerText: 01:29", UnityPlayer.Look());
+		Until(() => MissionControl.missionTime == 44);
+		Assert.Equal("alert3", Mission.alert.NormalTexture.name);
+		Until(() => GameManager.isPurchasePrompt);
+		Assert.Equal(22, MissionControl.missionTime);
+		Assert.Equal("alert4", Mission.alert.NormalTexture.name);
+		Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
+		GameManager.isPurchasePrompt = false;
+		Until(() => GameManager.isEncouragement);
+		Assert.Equal(0, MissionControl.missionTime);
+		Assert.True(EncouragementScreenScript.isLevelFailed);
+	}
+
+	[Fact]
+	public void TheHuntIsWonAtExactlyItsKillQuantity()
+	{
+		Hunt(4, 5);
+		Shoot("Deer1");
+		UnityPlayer.Wait(1);
+		Assert.False(EncouragementScreenScript.isLevelUp);
+		Shoot("Deer3");
+		Assert.Equal(2, GameManager.deerKilled);
+		Assert.True(EncouragementScreenScript.isLevelUp && GameManager.isEncouragement);
+		Assert.False(EncouragementScreenScript.isLevelFailed);
+	}
+
+	[Fact]
+	public void AStampedeHuntIsLostOnceSixDeerAreGone()
+	{
+		Hunt(1, 5);
+		DeerAIScript.isStampedeHunt = true;
+		stampade.deer_destroyed = 6;
+		UnityPlayer.Frame();
+		Assert.True(EncouragementScreenScript.isLevelFailed && GameManager.isEncouragement);
+	}
+
+	[Fact]
+	public void TheTutorialHuntEndsAfterThreeShots()
+	{
+		Hunt(0, 0);
+		UnityPlayer.Tap("shootButton");
+		UnityPlayer.Tap("shootButton");
+		Assert.False(GameManager.isLevelUp);
+		UnityPlayer.Tap("shootButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.True(GameManager.isLevelUp);
+		Assert.Equal(3, PlayerControlScript.arrowsFired);
+	}
+
+	[Theory]
+	[InlineData("Menu", "MainMenu")]
+	[InlineData("Hunts", "ProShop")]
+	[InlineData("ProShop", "ProShop")]
+	public void PauseLeavesTheHuntKeepingTheArrows(string button, string scene)
+	{
+		Hunt(2, 5);
+		Shoot("Player");
+		UnityPlayer.Tap("pauseButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.True(GameManager.isPaused);
+		Assert.Contains("Resume: texture Resume", UnityPlayer.Look());
+		PlayerPrefs.DeleteKey("BowHunter_Arrow2Number");
+		UnityPlayer.Tap(button);
+		Assert.Equal(scene, LoadingScene.levelName);
+		Assert.Equal(button == "Hunts", ProShopManager.isLevelSelection);
+		Assert.Equal(4, PlayerPrefs.GetInt("BowHunter_Arrow2Number"));
+	}
+
+	[Fact]
+	public void ResumeGoesBackToTheHunt()
+	{
+		Hunt(2, 5);
+		UnityPlayer.Tap("pauseButton");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("Resume");
+		UnityPlayer.Wait(0.1f);
+		Assert.False(GameManager.isPaused);
+		Assert.Null(GameObject.Find("Resume"));
+		Assert.NotNull(GameObject.Find("shootButton"));
+	}
+
+	// Hunt 3's recommended bow is bow 1 (15 gold): skipping costs half, 7, and needs more gold than that.
+	[Theory]
+	[InlineData(7, false)]
+	[InlineData(8, true)]
+	public void SkipHuntNeedsMoreGoldThanThePrice(int gold, bool skipped)
+	{
+		Hunt(3, 5);
+		Storage.totalGold = gold;
+		UnityPlayer.Tap("pauseButton");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("SkipHunt");
+		Assert.Contains("SkipValue: 7", UnityPlayer.Look());
+		UnityPlayer.Tap("SkipNow");
+		Assert.Equal(skipped ? 4 : 3, ProShopManager.ProgressionHuntNumber);
+		Assert.Equal(skipped ? 1 : 7, Storage.totalGold);
+		Assert.Equal(skipped, PlayerPrefs.GetInt("BowHunter_ProgressionHuntNumber") == 4);
+		Assert.Equal(skipped, TestGame.Printed("[scene] LoadingScene"));
+	}
+}

@@ -1,0 +1,148 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Issue 7: start, logo/sponsor, profile and main menu (J1-J6) through the host's builders.
+public class StartMenuTests
+{
+	// A launch with the tutorial played (and a saved name, if given), on the profile page or the main menu.
+	static void Launch(string scene, string name)
+	{
+		TestGame.FreshPrefs();
+		PlayerPrefs.SetInt("BowHunter_FirstTimeTutorial", 1);
+		if (name != null) { BowHunterMemory.SetPlayerName(name); PlayerPrefs.SetFloat("BowHunter_MusicVolume", 0.4f); }
+		TestGame.Start(scene);
+		UnityPlayer.Wait(4);
+	}
+
+	// A tk2d button acts after its glow.
+	static void Tap(string name)
+	{
+		Assert.True(UnityPlayer.Tap(name), name);
+		UnityPlayer.Wait(0.2f);
+	}
+
+	static bool Shown(string name) { return GameObject.Find(name) != null; }
+
+	[Theory]
+	[InlineData(false, null, "Hunt")]
+	[InlineData(true, null, "Logo&SponsorPage")]
+	[InlineData(true, "Bob", "MainMenu")]
+	public void IntroAndSponsorThenFirstLaunchRouting(bool tutorialPlayed, string name, string scene)
+	{
+		TestGame.FreshPrefs();
+		if (tutorialPlayed) PlayerPrefs.SetInt("BowHunter_FirstTimeTutorial", 1);
+		if (name != null) BowHunterMemory.SetPlayerName(name);
+		TestGame.Start("Logo&SponsorPage");
+		UnityPlayer.Wait(1);
+		Assert.True(Shown("sponsorPage") && !Shown("intro"));
+		UnityPlayer.Wait(3);
+		Assert.Equal(scene, Application.loadedLevelName);
+		Assert.Equal(scene == "Logo&SponsorPage", Shown("Male_check"));
+		if (scene != "Logo&SponsorPage") Assert.True(TestGame.Printed("[scene] LoadingScene") && LoadingScene.levelName == scene);
+		Assert.Equal(1, PlayerPrefs.GetInt("BowHunter_IntroVideoPlayed"));
+	}
+
+	[Fact]
+	public void ProfileNameAndGenderThenSkipToMainMenu()
+	{
+		Launch("Logo&SponsorPage", null);
+		Tap("Female_check");
+		Assert.False(GameObject.Find("FB_Login_button").GetComponent<tk2dButton>().enabled);   // no name: no sign-in
+		UnityPlayer.InputText = "Bob";
+		Tap("Male_check");
+		Assert.True(GameObject.Find("FB_Login_button").GetComponent<tk2dButton>().enabled);
+		Assert.Contains("Female_check: sprite 3", UnityPlayer.Look());
+		Tap("SkipButton");
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal("Bob", BowHunterMemory.GetPlayerName());
+		Assert.Equal(1, BowHunterMemory.GetPlayerGender());
+	}
+
+	[Theory]
+	[InlineData("FB_Login_button", false, 0)]
+	[InlineData("Google_Login_Button", false, 0)]
+	[InlineData("FB_Login_button", true, 1)]
+	[InlineData("Google_Login_Button", true, 1)]
+	public void SignInRegistersOnlyASignedInPlayer(string button, bool signedIn, int playerId)
+	{
+		Launch("Logo&SponsorPage", null);
+		if (signedIn) { FB.SignInForTest("555", "bob@example.org"); GPGSocial.SignInForTest(); }
+		UnityPlayer.InputText = "Bob";
+		Tap("Male_check");
+		Tap(button);
+		UnityPlayer.Wait(3);
+		Assert.Equal(playerId, BowHunterMemory.GetPlayerID());
+		Assert.True(Shown("SkipButton") && Application.loadedLevelName == "Logo&SponsorPage");
+		if (signedIn && button == "FB_Login_button") Assert.Contains(GameServerStandIn.Received, r => r.Contains("socialId”:”555"));
+	}
+
+	[Fact]
+	public void MainMenuPanelsOpenAndClose()
+	{
+		Launch("MainMenu", "Bob");
+		Tap("Button_Credits");
+		Assert.True(Shown("CreditBack") && AutoScroll.isCreditClicked);
+		Tap("CreditBack");
+		Tap("Button_Options");
+		Assert.True(Shown("OptionBack") && !Shown("CreditBack"));
+		Tap("OptionBack");
+		Tap("Button_Trophy");
+		Assert.True(GameObject.Find("Area1").GetComponent<tk2dButton>().enabled && !GameObject.Find("Area2").GetComponent<tk2dButton>().enabled);
+		Tap("AreaBack_trophy");
+		Assert.False(Shown("OptionBack") || Shown("Area1"));
+	}
+
+	[Theory]
+	[InlineData("Button_Start", "ProShop")]
+	[InlineData("Area1", "TrophyRoom")]
+	public void MainMenuLeavesWithTheMusicVolumeKept(string button, string scene)
+	{
+		Launch("MainMenu", "Bob");
+		if (button == "Area1") Tap("Button_Trophy");
+		Tap(button);
+		Assert.True(LoadingScene.levelName == scene && TestGame.Printed("[scene] " + scene));
+		Assert.Equal(0.4f, PlayerPrefs.GetFloat("BowHunter_MusicVolume"));
+	}
+
+	[Fact]
+	public void ProfileScreenClosesOnlyWithAName()
+	{
+		Launch("MainMenu", "Bob");
+		Tap("Button_Profile");
+		Assert.Contains("InputTextBox: Bob", UnityPlayer.Look());
+		UnityPlayer.InputText = "";
+		Tap("Profile_back_button");
+		Assert.True(Shown("Profile_back_button"));
+		UnityPlayer.InputText = "Ann";
+		Tap("Profile_back_button");
+		Assert.False(Shown("Profile_back_button"));
+		Assert.Equal("Ann", BowHunterMemory.GetPlayerName());
+	}
+
+	[Theory]
+	[InlineData(0, "sprite 15", "sprite 16", true)]
+	[InlineData(7, "sprite 5", "sprite 2", false)]
+	public void ProfileScreenGreysTheSignInButtonsOnceAPlayerIdIsKept(int playerId, string facebook, string google, bool enabled)
+	{
+		TestGame.FreshPrefs();
+		PlayerPrefs.SetInt("BowHunter_playerID", playerId);
+		TestGame.Start("MainMenu");
+		Tap("Button_Profile");
+		Assert.Contains("ProfileFacebookButton: " + facebook, UnityPlayer.Look());
+		Assert.Contains("ProfileGooglePlusButton: " + google, UnityPlayer.Look());
+		Assert.Equal(enabled, GameObject.Find("ProfileFacebookButton").GetComponent<tk2dButton>().enabled);
+	}
+
+	[Fact]
+	public void StartSceneLoadsThePreloaderWhichGoesAfterAFrame()
+	{
+		Launch("MainMenu", "Bob");
+		new GameObject("StartScene").AddComponent<StartScene>();
+		UnityPlayer.Frame();
+		Assert.True(TestGame.Printed("[scene] Preloader") && Shown("Preloader"));
+		UnityPlayer.Frame();
+		Assert.False(Shown("Preloader"));
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
+}
