@@ -743,10 +743,11 @@ public class BowDecay : MonoBehaviour
 		// stays pending until then, because showBowDecay is not cleared outside this block.
 		if(ProShopManager.isLevelSelection == true)
 		{
-		    // The decision reads the cached static fields, not BowHunterMemory. A value written to
-		    // storage alone, without also updating these fields, is not seen here.
+		    // The decision reads the cached static fields, reloaded from BowHunterMemory first, so a
+		    // value written to storage alone (a full repair) is seen here.
 		    if(showBowDecay == true)
 		    {
+				Start();
 				
 				Debug.Log("BowDecay " + BowHunterMemory.GetBowEquipped() + " " + bow2Damage);
 				

@@ -19,8 +19,9 @@ public class BowHunterMemory {
 	public static void SetCashHunt5Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt5Played, played); }
 	public static void SetCashHunt6Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt6Played, played); }
 	public static void SetCashHunt7Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt7Played, played); }
-	// No setter for hunts 8 and 10: nothing calls one (LevelWin saves them through SetCashHunt7Played).
+	public static void SetCashHunt8Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt8Played, played); }
 	public static void SetCashHunt9Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt9Played, played); }
+	public static void SetCashHunt10Played(int played) { PlayerPrefs.SetInt(Storage.CashHunt10Played, played); }
 	public static void SetInvitationalHunt1Played(int played) { PlayerPrefs.SetInt(Storage.InvitationalHunt1Played, played); }
 	public static void SetInvitationalHunt2Played(int played) { PlayerPrefs.SetInt(Storage.InvitationalHunt2Played, played); }
 	public static void SetInvitationalHunt3Played(int played) { PlayerPrefs.SetInt(Storage.InvitationalHunt3Played, played); }

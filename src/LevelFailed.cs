@@ -128,7 +128,7 @@ public class LevelFailed : MonoBehaviour
 		xpToNextLevel.text = (XPLevelManager.maxXp - XPLevelManager.curXp).ToString();
 		// This must run before GetRemainingTime on the next line, because that method parses
 		// allowedTime.text.
-		allowedTime.text = ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1].Trim();
+		allowedTime.text = (MissionManager.Hunt_type == 2 ? HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1] : MissionManager.Hunt_type == 3 ? HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1] : ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1]).Trim();
 		timeUsed.text = GetRemainingTime();
 		deerPresent.text = GameManager.numDeersPresent + string.Empty;
 		validKills.text = GameManager.deerKilled + string.Empty;
@@ -182,22 +182,22 @@ public class LevelFailed : MonoBehaviour
 			BowHunterMemory.SetArrow1Counter(PlayerControlScript.ArrowCount);
 			break;
 		case 2:
-			BowHunterMemory.SetArrow1Counter(PlayerControlScript.ArrowCount);
-			break;
-		case 3:
 			BowHunterMemory.SetArrow2Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 4:
+		case 3:
 			BowHunterMemory.SetArrow3Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 5:
+		case 4:
 			BowHunterMemory.SetArrow4Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 6:
+		case 5:
 			BowHunterMemory.SetArrow5Counter(PlayerControlScript.ArrowCount);
 			break;
-		case 7:
+		case 6:
 			BowHunterMemory.SetArrow6Counter(PlayerControlScript.ArrowCount);
+			break;
+		case 7:
+			BowHunterMemory.SetArrow7Counter(PlayerControlScript.ArrowCount);
 			break;
 		case 8:
 			BowHunterMemory.SetArrow8Counter(PlayerControlScript.ArrowCount);

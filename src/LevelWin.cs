@@ -156,7 +156,7 @@ public class LevelWin : MonoBehaviour
 
             xpToNextLevel.text = xp_difference.ToString();
         }
-        allowedTime.text = ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1].Trim();
+        allowedTime.text = (MissionManager.Hunt_type == 2 ? HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1] : MissionManager.Hunt_type == 3 ? HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1] : ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1]).Trim();
         if (MissionManager.Hunt_type == 1 || MissionManager.Hunt_type == 2)
         {
             timeBonusVal.text = GetTimeBonus();
@@ -424,7 +424,7 @@ public class LevelWin : MonoBehaviour
                     if (ProShopManager.cash_hunt_number == 8)
                     {
                         ProShopManager.CashHunt8Played = true;
-                        BowHunterMemory.SetCashHunt7Played(8);
+                        BowHunterMemory.SetCashHunt8Played(1);
                     }
 					
                     if (ProShopManager.cash_hunt_number == 9)
@@ -436,7 +436,7 @@ public class LevelWin : MonoBehaviour
                     if (ProShopManager.cash_hunt_number == 10)
                     {
                         ProShopManager.CashHunt10Played = true;
-                        BowHunterMemory.SetCashHunt7Played(10);
+                        BowHunterMemory.SetCashHunt10Played(1);
                     }
 
 					/*Code for Cash & Progression Hunt Indivisual Levels Lock and Unlock Ends Here*/
@@ -575,7 +575,7 @@ public class LevelWin : MonoBehaviour
 					if (ProShopManager.cash_hunt_number == 8)
 					{
 						ProShopManager.CashHunt8Played = true;
-						BowHunterMemory.SetCashHunt7Played(8);
+						BowHunterMemory.SetCashHunt8Played(1);
 					}
 					
 					if (ProShopManager.cash_hunt_number == 9)
@@ -587,7 +587,7 @@ public class LevelWin : MonoBehaviour
 					if (ProShopManager.cash_hunt_number == 10)
 					{
 						ProShopManager.CashHunt10Played = true;
-						BowHunterMemory.SetCashHunt7Played(10);
+						BowHunterMemory.SetCashHunt10Played(1);
 					}
 
 					/*Code for Cash & Progression Hunt Indivisual Levels Lock and Unlock Ends Here*/

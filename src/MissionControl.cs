@@ -302,7 +302,7 @@ public class MissionControl : MonoBehaviour {
 				InGamePurchaseSnapToCenter.isRight = false;
 				GameManager.isPurchasePrompt = true;
 			}
-		} else if (missionTime < Mathf.FloorToInt(totalTime/8) && canPurchaseTime && ActionCamera.camera.enabled
+		} else if (missionTime < Mathf.FloorToInt(totalTime/8) && canPurchaseTime
 			&& !EncouragementScreenScript.isLevelFailed && !EncouragementScreenScript.isLevelUp
 			&& alert.buttonState == EasyButton.ButtonState.Down && !EncouragementScreenScript.isLevelFailed
 			&& !EncouragementScreenScript.isLevelUp && !ActionCamera.camera.enabled)

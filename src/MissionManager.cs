@@ -214,7 +214,7 @@ public class MissionManager : MonoBehaviour
 
 		// The equipped bow passes when its ID is at least the recommended ID. SelectedBow is
 		// 1-based, and both values must parse as ints.
-		if((int.Parse(Storage.BowID[ProShopManager.SelectedBow-1])>=int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber-1])))
+		if((int.Parse(Storage.BowID[ProShopManager.SelectedBow])>=int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber-1])))
 			{
 					 
 					bowAlert.GetComponent<tk2dSprite>().spriteId = 7;
@@ -226,7 +226,7 @@ public class MissionManager : MonoBehaviour
 					bowAlert.GetComponent<tk2dSprite>().spriteId = 6;
 					canClickBow=true;
 			}
-			if((int.Parse(Storage.ArrowID[ProShopManager.arrowEquipped-1])>=int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Arrow[ProShopManager.ProgressionHuntNumber-1])))
+			if((int.Parse(Storage.ArrowID[ProShopManager.arrowEquipped])>=int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Arrow[ProShopManager.ProgressionHuntNumber-1])))
 			{
 					 
 					arrowAlert.GetComponent<tk2dSprite>().spriteId = 7;

@@ -324,6 +324,8 @@ public partial class ProShopManager : MonoBehaviour
 				{
 					PlayerEnergyLevel = 10;
 				}
+				// Only the minutes past the last full 30 carry on into the shop's timer.
+				interval_prevtime %= 30;
 			}
 		}
 		
@@ -445,7 +447,7 @@ public partial class ProShopManager : MonoBehaviour
 		{
 			infraredBatteryCount = 1;
 		}
-		if (PlayerPrefs.HasKey("BowHunter_OpticsEquipped"))
+		if (PlayerPrefs.HasKey("BowHunter_rangefinderBatteryEquipped"))
 		{
 			rangeFinderBatteryCount = BowHunterMemory.GetRangefinderEquipped();
 		}

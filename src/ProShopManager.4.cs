@@ -29,7 +29,7 @@ public partial class ProShopManager : MonoBehaviour
 				// The award sets the arrow's count to 3 rather than adding to it: a count of 7
 				// becomes 3 and a count of 0 becomes 3. Each case writes both the field and
 				// storage, because the arrow page re-reads storage every tick.
-				switch (currentArrow) {
+				switch (arrowEquipped) {
 				case 1: 
 					Arrow1Count = 3;
 					BowHunterMemory.SetArrow1Counter (3);
@@ -67,40 +67,40 @@ public partial class ProShopManager : MonoBehaviour
 					BowHunterMemory.SetArrow9Counter (3);
 					break;
 				case 10:
-					Arrow1Count = 3;
-					BowHunterMemory.SetArrow1Counter (3);
+					Arrow10Count = 3;
+					BowHunterMemory.SetArrow10Counter (3);
 					break;
 				case 11:
-					Arrow2Count = 3;
-					BowHunterMemory.SetArrow2Counter (3);
+					Arrow11Count = 3;
+					BowHunterMemory.SetArrow11Counter (3);
 					break;
 				case 12:
-					Arrow3Count = 3;
-					BowHunterMemory.SetArrow3Counter (3);
+					Arrow12Count = 3;
+					BowHunterMemory.SetArrow12Counter (3);
 					break;
 				case 13:
-					Arrow4Count = 3;
-					BowHunterMemory.SetArrow4Counter (3);
+					Arrow13Count = 3;
+					BowHunterMemory.SetArrow13Counter (3);
 					break;
 				case 14:
-					Arrow5Count = 3;
-					BowHunterMemory.SetArrow5Counter (3);
+					Arrow14Count = 3;
+					BowHunterMemory.SetArrow14Counter (3);
 					break;
 				case 15:
-					Arrow6Count = 3;
-					BowHunterMemory.SetArrow6Counter (3);
+					Arrow15Count = 3;
+					BowHunterMemory.SetArrow15Counter (3);
 					break;
 				case 16:
-					Arrow7Count = 3;
-					BowHunterMemory.SetArrow7Counter (3);
+					Arrow16Count = 3;
+					BowHunterMemory.SetArrow16Counter (3);
 					break;
 				case 17:
-					Arrow8Count = 3;
-					BowHunterMemory.SetArrow8Counter (3);
+					Arrow17Count = 3;
+					BowHunterMemory.SetArrow17Counter (3);
 					break;
 				case 18:
-					Arrow9Count = 3;
-					BowHunterMemory.SetArrow9Counter (3);
+					Arrow18Count = 3;
+					BowHunterMemory.SetArrow18Counter (3);
 					break;
 				}
 			}
@@ -2767,8 +2767,7 @@ public partial class ProShopManager : MonoBehaviour
 			Arrow17Count    =BowHunterMemory.GetArrow17Counter() == 0 ? 0:BowHunterMemory.GetArrow17Counter();
 			Arrow18Count    =BowHunterMemory.GetArrow18Counter() == 0 ? 0:BowHunterMemory.GetArrow18Counter();
 
-			// currentArrow is refreshed only while the arrow page is open. The arrow award at the
-			// top of this method uses whatever value was last stored here.
+			// currentArrow is refreshed only while the arrow page is open.
 			currentArrow	= WeaponSelectionButtonStatus.currentArrow;
 			ButtonActive(18, currentArrow, ArrowSelectionArrows, 3);			
 			// Arrows 1 to 18 read Storage index 0 to 17. Any other value updates nothing on this

@@ -8,11 +8,12 @@ public partial class tk2dButton : MonoBehaviour {
 
 	// Go To Hunt
 	IEnumerator GoToHuntPage(float timer){
-		// After the delay, leaves the bow screen for level selection and turns on the bow decay
-		// display.
+		// After the delay, leaves the bow screen (or the area page) for level selection and turns
+		// on the bow decay display.
 		yield return new WaitForSeconds(timer);	
 
 		ProShopManager.isBowClicked					= false;	
+		ProShopManager.isAreaSelection				= false;
 		ProShopManager.isLevelSelection				= true;
 		
 		BowDecay.showBowDecay = true;
@@ -26,6 +27,15 @@ public partial class tk2dButton : MonoBehaviour {
 		{
 			ProShopManager.AskContinueHunt	= false;
 		}
+		// The hunt costs the energy the level page shows (2 for an invitational hunt, else 1);
+		// with too little the energy prompt shows instead. The energy is saved on leaving.
+		if(ProShopManager.PlayerEnergyLevel < (MissionManager.Hunt_type == 3 ? 2 : 1))
+		{
+			ProShopManager.showEnergyPrompt = true;
+			yield break;
+		}
+		ProShopManager.PlayerEnergyLevel -= MissionManager.Hunt_type == 3 ? 2 : 1;
+		ProShopManager.SetEndTime();
 		Resources.UnloadUnusedAssets();
 		LoadingScene.levelName = "Hunt";
 		Application.LoadLevel("LoadingScene");
@@ -148,6 +158,7 @@ public partial class tk2dButton : MonoBehaviour {
 			ProShopManager.isClothingClicked	= false;
 			ProShopManager.isAccessoriesClicked	= false;
 			ProShopManager.isOpticsClicked		= false;
+			ProShopManager.isBowUpgrade = ProShopManager.isArrowSelection = ProShopManager.isQuiverSelection = ProShopManager.isRearSightSelection = ProShopManager.isStabilizerSelection = false;
 		}
 		else if(targetObject.transform.name == "CreditBack")
 		{
@@ -235,6 +246,58 @@ public partial class tk2dButton : MonoBehaviour {
 		else if(targetObject.transform.name == "Term")
 		{
 			
+		}
+		//PRO SHOP LEVEL PAGE: bow repair (paid in gold at the prompt's prices), prompts, hunt tabs, upgrade, area strip
+		else if(targetObject.transform.name == "BowDecayReapir20" || targetObject.transform.name == "BowDecayReapirFull")
+		{
+			int price = targetObject.transform.name == "BowDecayReapir20" ? 10 : 50;
+			if(Storage.totalGold >= price)
+			{
+				Storage.totalGold -= price;
+				BowHunterMemory.SetGold(Storage.totalGold);
+				if(price == 10) BowDecay.SetBowDecay(BowHunterMemory.GetBowEquipped()); else BowDecay.SetBowFullRepair(BowHunterMemory.GetBowEquipped());
+				ProShopManager.show_bowDecay_prompt = false;
+			}
+			else
+			{
+				ProShopManager.showGoldPrompt = true;
+			}
+		}
+		else if(targetObject.transform.name == "EnergyPrompt") { ProShopManager.showEnergyPrompt = false; }
+		else if(targetObject.transform.name == "NotRecomendedGearPrompt") { ProShopManager.RecomendedGearNotSelectedOnce = true; }
+		else if(targetObject.transform.name == "ProgressionHuntButton") { MissionManager.ProgreassionHunt = true; MissionManager.CashHunt = false; MissionManager.InvitationHunt = false; }
+		else if(targetObject.transform.name == "CashHuntButton")
+		{
+			// At most one cash hunt is open at a time; its number picks the hunt's row.
+			MissionManager.ProgreassionHunt = false; MissionManager.InvitationHunt = false; MissionManager.CashHunt = true;
+			ProShopManager.cash_hunt_number = System.Array.IndexOf(new bool[] {ProShopManager.CashHunt1Opened, ProShopManager.CashHunt2Opened, ProShopManager.CashHunt3Opened, ProShopManager.CashHunt4Opened, ProShopManager.CashHunt5Opened,
+				ProShopManager.CashHunt6Opened, ProShopManager.CashHunt7Opened, ProShopManager.CashHunt8Opened, ProShopManager.CashHunt9Opened, ProShopManager.CashHunt10Opened}, true) + 1;
+		}
+		else if(targetObject.transform.name == "InvitationalHuntButton")
+		{
+			MissionManager.ProgreassionHunt = false; MissionManager.CashHunt = false; MissionManager.InvitationHunt = true;
+			ProShopManager.Invitational_Hunt_Number = System.Array.IndexOf(new bool[] {ProShopManager.InvitationalHunt1Opened, ProShopManager.InvitationalHunt2Opened, ProShopManager.InvitationalHunt3Opened, ProShopManager.InvitationalHunt4Opened}, true) + 1;
+		}
+		else if(targetObject.transform.name == "UpgradeCashButton")
+		{
+			// Opens the recommended bow (or arrow) on its page, where it is bought and equipped.
+			ProShopManager.show_upgrade_prompt = false;
+			ProShopManager.isLevelSelection = false;
+			ProShopManager.counterCheckScroll = false;
+			if(MissionManager.currentUpgradeWindow == 1) { ProShopManager.isBowClicked = true; WeaponSelectionButtonStatus.recomendedBowNumber = ProShopManager.recomendedBow; WeaponSelectionButtonStatus.changeBowScroll = true; }
+			else { ProShopManager.isArrowSelection = true; WeaponSelectionButtonStatus.recomendedArrowNumber = ProShopManager.recomendedArrow; WeaponSelectionButtonStatus.changeArrowScroll = true; }
+		}
+		else if(targetObject.transform.parent != null && targetObject.transform.parent.GetComponent<SnapToCenter>() != null)
+		{
+			// A swipe along the area strip toward the tapped area: the strip is dragged to that
+			// area's place while SnapToCenter reads the direction, then let go.
+			SnapToCenter strip = targetObject.transform.parent.GetComponent<SnapToCenter>();
+			int area = System.Array.IndexOf(new GameObject[] {strip.Button_SouthEast, strip.Button_NorthWest, strip.Button_Texas, strip.Button_MidWest}, targetObject) + 1;
+			SnapToCenter.isRight = area > SnapToCenter.currentArea;
+			SnapToCenter.isLeft = area < SnapToCenter.currentArea;
+			strip.transform.localPosition = new Vector3(new float[] {strip.XPos1, strip.XPos2, strip.XPos3, strip.XPos4}[area - 1], strip.transform.localPosition.y, strip.transform.localPosition.z);
+			while(SnapToCenter.currentArea != area) yield return null;
+			SnapToCenter.isRight = SnapToCenter.isLeft = false;
 		}
 
 		// This second chain runs after the first, so one name can match in both. Button_Trophy
@@ -336,6 +399,8 @@ public partial class tk2dButton : MonoBehaviour {
 		else if(targetObject.transform.name.StartsWith("OpticsItem")) { ProShopManager.currentOptics = int.Parse(targetObject.transform.name.Substring(10)); }
 		else if(targetObject.transform.name.StartsWith("AccessoryItem")) { ProShopManager.currentAccessory = int.Parse(targetObject.transform.name.Substring(13)); }
 		else if(targetObject.transform.name.StartsWith("ClothItem") && !targetObject.GetComponent<WeaponSelectionButtonStatus>().locked) { ProShopManager.currentCloth = int.Parse(targetObject.transform.name.Substring(9)); }
+		else if(targetObject.transform.name == "back_button" && !ProShopManager.isBowUpgrade && (ProShopManager.isArrowSelection || ProShopManager.isQuiverSelection || ProShopManager.isRearSightSelection || ProShopManager.isStabilizerSelection))
+		{ ProShopManager.isArrowSelection = ProShopManager.isQuiverSelection = ProShopManager.isRearSightSelection = ProShopManager.isStabilizerSelection = false; ProShopManager.isBowUpgrade = true; }
 		else if(targetObject.transform.name == "BowUpgradeButton") { ProShopManager.isBowClicked = false; ProShopManager.isBowUpgrade = true; }
 		else if(targetObject.transform.name == "ArrowCashButton") { ProShopManager.ArrowPurchased_cash = true; }
 		else if(targetObject.transform.name == "ArrowGoldButton") { ProShopManager.ArrowPurchased_gold = true; }

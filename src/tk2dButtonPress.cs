@@ -44,13 +44,24 @@ public partial class tk2dButton : MonoBehaviour {
 		// Every press goes through the name dispatch.
 		StartCoroutine(WaitForButtonGlow(glowTime, gameObject));
 
-		// The hunt button leaves the bow page for level selection, and on the level page starts
-		// the hunt.
-		if (transform.name == "HuntButton" && ProShopManager.isBowClicked)
+		// The hunt button opens the hunting-area page from the main page, leaves the bow page or
+		// the area page for level selection, and on the level page starts the hunt: first it asks
+		// (the continue-hunt prompt, whose tap starts it) while recommended gear is missing.
+		if (transform.name == "HuntButton" && ProShopManager.isMainProShop)
+		{
+			ProShopManager.isMainProShop = false;
+			ProShopManager.isAreaSelection = true;
+		}
+		else if (transform.name == "HuntButton" && (ProShopManager.isBowClicked || ProShopManager.isAreaSelection))
 		{
 			StartCoroutine(GoToHuntPage(glowTime));
 		}
-		else if (transform.name == "HuntButton" && ProShopManager.isLevelSelection)
+		else if (transform.name == "HuntButton" && ProShopManager.isLevelSelection && !ProShopManager.AskContinueHunt
+			&& (MissionManager.canClickBow || MissionManager.canClickArrow || MissionManager.canClickThermal || MissionManager.canClickInfrared))
+		{
+			ProShopManager.AskContinueHunt = true;
+		}
+		else if ((transform.name == "HuntButton" && ProShopManager.isLevelSelection) || transform.name == "ContinueHuntPrompt")
 		{
 			StartCoroutine(StartMission(glowTime));
 		}

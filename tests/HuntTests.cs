@@ -9,7 +9,6 @@ public class HuntTests
 	static void Load(int hunt, int arrows, int arrowType = 2)
 	{
 		TestGame.FreshPrefs();
-		Scenes.Register();
 		ProShopManager.ProgressionHuntNumber = hunt;
 		ProShopManager.arrowEquipped = arrowType;
 		typeof(ProShopManager).GetField("Arrow" + arrowType + "Count").SetValue(null, arrows);
@@ -193,6 +192,12 @@ public class HuntTests
 		Until(() => GameManager.isPurchasePrompt);
 		Assert.Equal(22, MissionControl.missionTime);
 		Assert.Equal("alert4", Mission.alert.NormalTexture.name);
+		Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
+		GameManager.isPurchasePrompt = false;   // the shop's cancel
+		InGamePurchaseSnapToCenter.currentArea = 0;
+		Until(() => MissionControl.missionTime == 21);
+		UnityPlayer.Tap("alert");   // the red alarm opens the shop on more time again
+		Assert.True(GameManager.isPurchasePrompt);
 		Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
 		GameManager.isPurchasePrompt = false;
 		Until(() => GameManager.isEncouragement);

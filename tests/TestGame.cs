@@ -8,6 +8,7 @@ public static class TestGame
 	/// <summary>A new, empty PlayerPrefs file; keys set after this call are what the next Start reads.</summary>
 	public static void FreshPrefs()
 	{
+		Scenes.Register();   // the build's scene list comes first, so a test's own extra scene cannot shift the build indexes
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "bowhunter-test-" + Guid.NewGuid().ToString("N") + ".prefs"));
 		UnityPlayer.Reset(typeof(Storage).Assembly);
 	}

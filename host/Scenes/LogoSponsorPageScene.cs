@@ -12,6 +12,8 @@ public static class LogoSponsorPageScene
 		LogoSponsorScript page = new GameObject("Main Camera").AddComponent<LogoSponsorScript>();
 		page.intro = new GameObject("intro");
 		page.intro.AddComponent<IntroMoviePlayer>();
+		page.sponsorPage = new GameObject("sponsorPage");
+		page.sponsorPage.AddComponent<tk2dSprite>();
 
 		// The profile page: the name box, the gender tick boxes (sprite 3 unticked, 14 ticked), skip and sign-in buttons.
 		page.UserProfilePage = new GameObject("UserProfilePage");

@@ -53,6 +53,7 @@ public static class ProShopScene
 		shop.AllCloths = shop.ClothButtons = Items("ClothItem", shop.clothingClicked, 5);
 		for (int i = 0; i < 5; i++)
 		{
+			shop.ClothButtons[i].GetComponent<WeaponSelectionButtonStatus>().locked = true;
 			shop.ClothButtons[i].GetComponent<WeaponSelectionButtonStatus>().clothLockButton = Child("ClothLock" + (i + 1), shop.ClothButtons[i]);
 			shop.ClothButtons[i].GetComponent<WeaponSelectionButtonStatus>().clothLockButton.AddComponent<tk2dSprite>();
 			Fields(shop, shop.ClothButtons[i], false, "cloth_thmbnail" + (i + 1));
@@ -81,7 +82,7 @@ public static class ProShopScene
 		bowView.Bow_Upgrade_screen = shop.bowUpgrade;
 		bowView.leftButtons = new GameObject[] {Button("Button_Quivers", shop.bowUpgrade), Button("Button_RearSight", shop.bowUpgrade)};
 		bowView.rightButtons = new GameObject[] {Button("Button_Stabilizers", shop.bowUpgrade), Button("Button_Arrows", shop.bowUpgrade)};
-		bowView.back_button = Button("back_button", shop.bowUpgrade);
+		bowView.back_button = Button("back_button", null);   // back from the upgrade page and its four pages
 		bowView.hunt_button = shop.HuntButton;
 		bowView.bank_button = shop.Bank_Button;
 		bowView.InstructionText = Child("InstructionText", shop.bowUpgrade);
@@ -126,6 +127,9 @@ public static class ProShopScene
 		Fields(shop, strip, false, "SouthEast", "Pacific", "Texas", "MiddleWest");
 		foreach (GameObject area in new GameObject[] {shop.SouthEast, shop.Pacific, shop.Texas, shop.MiddleWest}) area.AddComponent<AreaStatus>();
 		snap.Button_SouthEast = shop.SouthEast; snap.Button_NorthWest = shop.Pacific; snap.Button_Texas = shop.Texas; snap.Button_MidWest = shop.MiddleWest;
+		// A tap on an area swipes the strip to it (the areas' places on the strip and its easing).
+		foreach (GameObject area in new GameObject[] {shop.SouthEast, shop.Pacific, shop.Texas, shop.MiddleWest}) area.AddComponent<tk2dButton>();
+		snap.XPos1 = 0f; snap.XPos2 = -2.5f; snap.XPos3 = -5f; snap.XPos4 = -7.5f; snap.dampingValue = 5f;
 
 		// Level page: the hunt on offer, its recommended gear and the four hunt tabs.
 		MissionManager mission = shop.levelSelection.AddComponent<MissionManager>();
@@ -134,7 +138,7 @@ public static class ProShopScene
 		Fields(mission, shop.levelSelection, false, "recomendedGearBow", "recomendedGearArrow", "recomendedGearThermal", "recomendedGearInfrared", "bowAlert", "arrowAlert", "thermalAlert", "infraredAlert");
 		Fields(shop, shop.levelSelection, true, "CashHuntButton", "InvitationalHuntButton", "TournamentHuntButton");
 		mission.AllHuntButton = new GameObject[] {Button("ProgressionHuntButton", shop.levelSelection), shop.CashHuntButton, shop.InvitationalHuntButton, shop.TournamentHuntButton};
-		foreach (GameObject tab in mission.AllHuntButton) tab.AddComponent<MissionButtonStatus>();
+		foreach (GameObject tab in mission.AllHuntButton) tab.AddComponent<MissionButtonStatus>().selectedId = 1;
 
 		// The hunter, male or female, each holding the 11 bow models.
 		shop.character = new GameObject("character");
@@ -160,6 +164,8 @@ public static class ProShopScene
 		Fields(shop, shop.UpgradePrompt, false, "UpgradeItemName", "UpgradeItemBow", "UpgradeItemArrow", "UpgradeItemAccessories", "UpgradeGoldPrice");
 		Fields(shop, shop.UpgradePrompt, true, "UpgradeCashButton");
 		Fields(shop, shop.UpgradeCashButton, false, "UpgradeCashPrice");
+		// The level page's prompts; a tap on one is its button (go on to the upgrade, hunt anyway, close).
+		Fields(shop, null, true, "NotRecomendedGearPrompt", "ContinueHuntPrompt", "EnergyPrompt");
 	}
 
 	// An object under parent (or at the root).
