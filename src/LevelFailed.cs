@@ -235,7 +235,7 @@ public class LevelFailed : MonoBehaviour
 		}
 		// The skip price is half the gold price of the recommended bow. It is recomputed every
 		// frame. Integer division drops the remainder, so 300 gives 150 and 301 also gives 150.
-		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[ProShopManager.ProgressionHuntNumber])]);
+		bow_price = int.Parse(Storage.BowPrice_Gold[int.Parse(ProgressionHuntManager.Prog_Hunt_Recommended_Bow[System.Math.Max(ProShopManager.ProgressionHuntNumber-1,0)])-1]);
 		bow_price /= 2;
 		SkipHuntPrice.text = bow_price + string.Empty;
 		// Update runs every frame, so this flag makes sure the reveal coroutine starts only once

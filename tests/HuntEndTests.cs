@@ -30,15 +30,8 @@ public class HuntEndTests
 
 	static void Kill(string deer)
 	{
-		UnityPlayer.Tap(deer);
-		UnityPlayer.Tap("zoom");
-		UnityPlayer.Tap("shootButton");
+		TestGame.Shoot(deer);
 		UnityPlayer.Wait(3);
-	}
-
-	static void Until(Func<bool> done)
-	{
-		for (int i = 0; i < 20000 && !done(); i++) UnityPlayer.Frame();
 	}
 
 	static string Shown(string name) { return GameObject.Find(name).GetComponent<GUIText>().text.Replace("\n", ""); }
@@ -52,7 +45,7 @@ public class HuntEndTests
 	public void TheShopSellsTheEquippedArrowBaitAndTimeAndCancelCloses()
 	{
 		Hunt(2, arrows: 0);
-		Until(() => GameManager.isPurchasePrompt);   // the empty quiver opens the shop on arrows
+		TestGame.Until(() => GameManager.isPurchasePrompt);   // the empty quiver opens the shop on arrows
 		UnityPlayer.Wait(0.1f);
 		Assert.Contains("ArrowsCashPrice: 50", UnityPlayer.Look());
 		UnityPlayer.Tap("arrowCashPurchaseButton");
@@ -78,7 +71,7 @@ public class HuntEndTests
 	public void APurchaseWithoutTheMoneyShowsItsPromptAndGoToProShopOpensTheBank()
 	{
 		Hunt(2, arrows: 0);
-		Until(() => GameManager.isPurchasePrompt);
+		TestGame.Until(() => GameManager.isPurchasePrompt);
 		UnityPlayer.Wait(0.1f);
 		Storage.totalMoney = 99;
 		Storage.totalGold = 9;
@@ -174,10 +167,10 @@ public class HuntEndTests
 	public void ALossShowsItsEncouragementThenTheFailedScreen()
 	{
 		Hunt(1);
-		Until(() => GameManager.isPurchasePrompt);   // the shop opens at the last eighth of the time
+		TestGame.Until(() => GameManager.isPurchasePrompt);   // the shop opens at the last eighth of the time
 		UnityPlayer.Wait(0.1f);
 		UnityPlayer.Tap("purchaseCancelButton");
-		Until(() => GameManager.isEncouragement);
+		TestGame.Until(() => GameManager.isEncouragement);
 		UnityPlayer.Wait(0.1f);
 		Assert.Contains("TopBar: texture levelFailedTexture", UnityPlayer.Look());
 		Assert.Equal("YOU FAILED TO KILL ANY DEER!", Shown("EncouragementText"));
@@ -190,12 +183,12 @@ public class HuntEndTests
 	}
 
 	// Every button credits 10 and keeps the arrows under the equipped arrow's own slot; Skip (progression) needs more gold
-	// than half the recommended bow (hunt 3's bow: 25); Hunt is for cash and invitational hunts.
+	// than half the recommended bow's gold price (hunt 2's bow 1: 15, so 7); Hunt is for cash and invitational hunts.
 	[Theory]
 	[InlineData(1, "Repeat", 100, "ProShop", 2)]
 	[InlineData(1, "Trophy", 100, "TrophyRoom", 2)]
 	[InlineData(1, "Skip", 100, "ProShop", 3)]
-	[InlineData(1, "Skip", 25, null, 2)]
+	[InlineData(1, "Skip", 7, null, 2)]
 	[InlineData(2, "Hunt", 100, "ProShop", 2)]
 	public void TheFailedScreensButtons(int type, string button, int gold, string scene, int hunt)
 	{
@@ -208,7 +201,7 @@ public class HuntEndTests
 		if (scene != null) Assert.True(TestGame.Printed("[scene] " + scene));
 		Assert.Equal(button == "Hunt" || hunt == 3, ProShopManager.fromLevelCompleteScreen);   // the shop's level page
 		Assert.Equal(hunt, ProShopManager.ProgressionHuntNumber);
-		Assert.Equal(hunt == 3 ? gold - 25 : gold, Storage.totalGold);
+		Assert.Equal(hunt == 3 ? gold - 7 : gold, Storage.totalGold);
 		Assert.Equal(510, Storage.totalMoney);
 		Assert.Equal(5, PlayerPrefs.GetInt("BowHunter_Arrow2Number"));
 		Assert.False(PlayerPrefs.HasKey("BowHunter_Arrow1Number"));

@@ -22,18 +22,10 @@ public class HuntTests
 		UnityPlayer.Wait(0.1f);
 	}
 
-	// Aim at the deer, raise the bow, shoot.
 	static void Shoot(string deer)
 	{
-		UnityPlayer.Tap(deer);
-		UnityPlayer.Tap("zoom");
-		UnityPlayer.Tap("shootButton");
+		TestGame.Shoot(deer);
 		UnityPlayer.Wait(0.5f);
-	}
-
-	static void Until(Func<bool> done)
-	{
-		for (int i = 0; i < 20000 && !done(); i++) UnityPlayer.Frame();
 	}
 
 	static MissionControl Mission { get { return GameObject.Find("GameManager").GetComponent<MissionControl>(); } }
@@ -101,7 +93,7 @@ public class HuntTests
 	public void ShootingWithNoArrowsLeftOpensTheArrowShopAndFiresNothing()
 	{
 		Hunt(5, 0);
-		Until(() => GameManager.isPurchasePrompt);   // an empty quiver opens the arrow shop at once
+		TestGame.Until(() => GameManager.isPurchasePrompt);   // an empty quiver opens the arrow shop at once
 		GameManager.isPurchasePrompt = false;   // the shop's cancel
 		UnityPlayer.Wait(0.1f);
 		InGamePurchaseSnapToCenter.currentArea = 0;
@@ -183,24 +175,24 @@ public class HuntTests
 	{
 		Hunt(1, 5);
 		Assert.Contains("timerText: 03:00", UnityPlayer.Look());
-		Until(() => MissionControl.missionTime == 89);
+		TestGame.Until(() => MissionControl.missionTime == 89);
 		UnityPlayer.Frame();
 		Assert.Equal("alert2", Mission.alert.NormalTexture.name);
 		Assert.Contains("timerText: 01:29", UnityPlayer.Look());
-		Until(() => MissionControl.missionTime == 44);
+		TestGame.Until(() => MissionControl.missionTime == 44);
 		Assert.Equal("alert3", Mission.alert.NormalTexture.name);
-		Until(() => GameManager.isPurchasePrompt);
+		TestGame.Until(() => GameManager.isPurchasePrompt);
 		Assert.Equal(22, MissionControl.missionTime);
 		Assert.Equal("alert4", Mission.alert.NormalTexture.name);
 		Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
 		GameManager.isPurchasePrompt = false;   // the shop's cancel
 		InGamePurchaseSnapToCenter.currentArea = 0;
-		Until(() => MissionControl.missionTime == 21);
+		TestGame.Until(() => MissionControl.missionTime == 21);
 		UnityPlayer.Tap("alert");   // the red alarm opens the shop on more time again
 		Assert.True(GameManager.isPurchasePrompt);
 		Assert.Equal(7, InGamePurchaseSnapToCenter.currentArea);
 		GameManager.isPurchasePrompt = false;
-		Until(() => GameManager.isEncouragement);
+		TestGame.Until(() => GameManager.isEncouragement);
 		Assert.Equal(0, MissionControl.missionTime);
 		Assert.True(EncouragementScreenScript.isLevelFailed);
 	}

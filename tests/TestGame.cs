@@ -23,4 +23,18 @@ public static class TestGame
 	{
 		return UnityPlayer.Output.Exists(l => l.Contains(text));
 	}
+
+	/// <summary>Runs frames until done (or a bound of 400 s of game time).</summary>
+	public static void Until(Func<bool> done)
+	{
+		for (int i = 0; i < 20000 && !done(); i++) UnityPlayer.Frame();
+	}
+
+	/// <summary>Aims at the deer, raises the bow and shoots, as a player taps them.</summary>
+	public static void Shoot(string deer)
+	{
+		UnityPlayer.Tap(deer);
+		UnityPlayer.Tap("zoom");
+		UnityPlayer.Tap("shootButton");
+	}
 }
