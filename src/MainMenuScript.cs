@@ -8,6 +8,8 @@ public class MainMenuScript : MonoBehaviour {
 
 	public GameObject CreditPage;
 	public GameObject OptionPage;
+	// The options page's music volume (a tk2dTextMesh).
+	public GameObject MusicVolumeText;
 	public GameObject ProfilePage;
 	public GameObject AreaSelectionPage;
 	public GameObject PopupMain;
@@ -55,6 +57,7 @@ public class MainMenuScript : MonoBehaviour {
 		ProfilePage.SetActive(isProfile);
 		AreaSelectionPage.SetActive(isAreaSelection);
 		PopupMain.SetActive(isPopupMain);
+		MusicVolumeText.GetComponent<tk2dTextMesh>().text = (music_volume * 100).ToString("0") + "%";
 
 		string text = InputTextBox.GetComponent<tk2dTextMesh>().text;
 		isTextBoxEmpty = (text == string.Empty || text == null);

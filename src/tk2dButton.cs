@@ -149,6 +149,15 @@ public partial class tk2dButton : MonoBehaviour {
 		{
 			MainMenuScript.isOption	= false;
 		}
+		// The options page's music volume, in steps of a tenth between 0 and 1; the menu's exits save it.
+		else if(targetObject.transform.name == "MusicVolumeDown")
+		{
+			MainMenuScript.music_volume	= Mathf.Clamp01(MainMenuScript.music_volume - 0.1f);
+		}
+		else if(targetObject.transform.name == "MusicVolumeUp")
+		{
+			MainMenuScript.music_volume	= Mathf.Clamp01(MainMenuScript.music_volume + 0.1f);
+		}
 		else if(targetObject.transform.name == "Button_ProShop")
 		{
 			

@@ -135,6 +135,24 @@ public class StartMenuTests
 	}
 
 	[Fact]
+	public void OptionsSetTheMusicVolumeBetween0And1AndTheMenuKeepsIt()
+	{
+		Launch("MainMenu", "Bob");
+		Tap("Button_Options");
+		Assert.Contains("MusicVolume: 40%", UnityPlayer.Look());
+		for (int i = 0; i < 5; i++) Tap("MusicVolumeDown");
+		Assert.Equal(0f, MainMenuScript.music_volume);
+		for (int i = 0; i < 11; i++) Tap("MusicVolumeUp");
+		Assert.Equal(1f, MainMenuScript.music_volume);
+		Tap("MusicVolumeDown");
+		Tap("OptionBack");
+		Tap("Button_Start");
+		TestGame.Start("MainMenu");   // a restart on the same saves
+		Tap("Button_Options");
+		Assert.Contains("MusicVolume: 90%", UnityPlayer.Look());
+	}
+
+	[Fact]
 	public void StartSceneLoadsThePreloaderWhichGoesAfterAFrame()
 	{
 		Launch("MainMenu", "Bob");

@@ -17,6 +17,10 @@ public static class MainMenuScene
 		SceneParts.Child("Credits", menu.CreditPage).AddComponent<AutoScroll>();
 		menu.OptionPage = new GameObject("OptionPage");
 		SceneParts.Button("OptionBack", menu.OptionPage, 0);
+		SceneParts.Button("MusicVolumeDown", menu.OptionPage, 0);
+		SceneParts.Button("MusicVolumeUp", menu.OptionPage, 0);
+		menu.MusicVolumeText = SceneParts.Child("MusicVolume", menu.OptionPage);
+		menu.MusicVolumeText.AddComponent<tk2dTextMesh>();
 
 		menu.ProfilePage = new GameObject("ProfilePage");
 		SceneParts.Button("Profile_back_button", menu.ProfilePage, 0);
