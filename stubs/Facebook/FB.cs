@@ -1,4 +1,5 @@
-// Stand-in for the Facebook SDK for Unity's FB (sign-in service, not rebuilt): Init completes, nobody is signed in, API calls answer an error.
+// Stand-in for the Facebook SDK for Unity's FB (sign-in service, not rebuilt): Init completes, nobody is signed in, API calls answer an error;
+// each call prints what it was asked and what it answered ("[facebook] ...").
 using System.Collections.Generic;
 using System.Text.Json;
 using UnityEngine;
@@ -20,6 +21,7 @@ public static class FB
 	public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity, string authResponse = null)
 	{
 		IsInitialized = true;
+		UnityPlayer.Print("[facebook] Init: initialized");
 		onInitComplete();
 	}
 
@@ -27,11 +29,13 @@ public static class FB
 	{
 		if (testUserId == null)
 		{
+			UnityPlayer.Print("[facebook] Login " + scope + ": user cancelled, not signed in");
 			callback(new FBResult("user cancelled", null, null));
 			return;
 		}
 		IsLoggedIn = true;
 		UserId = testUserId;
+		UnityPlayer.Print("[facebook] Login " + scope + ": signed in as " + UserId);
 		callback(new FBResult(null, null, null));
 	}
 
@@ -39,6 +43,7 @@ public static class FB
 	{
 		IsLoggedIn = false;
 		UserId = "";
+		UnityPlayer.Print("[facebook] Logout: signed out");
 	}
 
 	public static void API(string query, Facebook.HttpMethod method, FacebookDelegate callback, WWWForm formData)
@@ -46,10 +51,14 @@ public static class FB
 		if (IsLoggedIn && query == "me?fields=id,email")
 		{
 			var user = new Dictionary<string, string> { { "id", UserId }, { "email", testUserEmail } };
-			callback(new FBResult(null, JsonSerializer.Serialize(user), null));
+			string answer = JsonSerializer.Serialize(user);
+			UnityPlayer.Print("[facebook] API " + method + " " + query + ": " + answer);
+			callback(new FBResult(null, answer, null));
 			return;
 		}
-		callback(new FBResult(IsLoggedIn ? "no Facebook service here" : "not signed in", null, null));
+		string error = IsLoggedIn ? "no Facebook service here" : "not signed in";
+		UnityPlayer.Print("[facebook] API " + method + " " + query + ": error, " + error);
+		callback(new FBResult(error, null, null));
 	}
 
 	// Tests only: this user accepts the next sign-in (Login signs them in; then "me?fields=id,email" answers them).

@@ -1,5 +1,7 @@
-// Stand-in for the Google Play Games plugin's GPGSocial social platform (sign-in service, not rebuilt): signing in answers false, no achievements.
+// Stand-in for the Google Play Games plugin's GPGSocial social platform (sign-in service, not rebuilt): signing in answers false, no achievements;
+// each call prints what it was asked and what it answered ("[google] ...").
 using System;
+using UnityEngine;
 using UnityEngine.SocialPlatforms;
 
 public class GPGSocial : ISocialPlatform
@@ -9,11 +11,13 @@ public class GPGSocial : ISocialPlatform
 
 	public void Authenticate(ILocalUser user, Action<bool> callback)
 	{
+		UnityPlayer.Print("[google] Authenticate: " + (signInForTest ? "signed in" : "not signed in"));
 		callback(signInForTest);
 	}
 
 	public void LoadAchievements(Action<IAchievement[]> callback)
 	{
+		UnityPlayer.Print("[google] LoadAchievements: none");
 		callback(new IAchievement[0]);
 	}
 

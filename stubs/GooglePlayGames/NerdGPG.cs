@@ -1,4 +1,7 @@
-// Stand-in for the Google Play Games plugin's NerdGPG (sign-in and cloud-save service, not rebuilt): nothing is loaded from the cloud.
+// Stand-in for the Google Play Games plugin's NerdGPG (sign-in and cloud-save service, not rebuilt): nothing is loaded from the cloud;
+// a load prints what it was asked and what it answered ("[google] ...").
+using UnityEngine;
+
 public class NerdGPG
 {
 	static NerdGPG instance;
@@ -17,6 +20,7 @@ public class NerdGPG
 	// No cloud save is ever loaded here, so every key holds no data.
 	public byte[] getKeyLoadedData(int key)
 	{
+		UnityPlayer.Print("[google] getKeyLoadedData " + key + ": no data");
 		return new byte[0];
 	}
 }
