@@ -136,6 +136,28 @@ public class MainMenuProfileScreen : MonoBehaviour {
 
     void FixedUpdate()
     {
+		// Facebook is set up once the screen is open and online; the sign-in buttons raise the two flags.
+		if (CheckInternetConnection.connectedOnWeb && !isFacebookCalled)
+		{
+			CallFBInit();
+			isFacebookCalled = true;
+		}
+		if (showFBLoginWindow)
+		{
+			showFBLoginWindow = false;
+			if (CheckInternetConnection.connectedOnWeb && FB.IsLoggedIn == false && FB.IsInitialized == true)
+			{
+				CallFBLogin();
+			}
+		}
+		if (googlePlusCalled == true)
+		{
+			googlePlusCalled = false;
+			if (CheckInternetConnection.connectedOnWeb)
+			{
+				Social.localUser.Authenticate(OnAuthCB);
+			}
+		}
 
 		if (BowHunterMemory.GetPlayerID() != 0)
 		{
@@ -184,6 +206,7 @@ public class MainMenuProfileScreen : MonoBehaviour {
 	}
 
 	void OnAuthCB(bool result) {
+		if (!result) return;
 		StartCoroutine(startGooglePlusLogin(1));
     }
 

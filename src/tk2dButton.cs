@@ -244,6 +244,15 @@ public partial class tk2dButton : MonoBehaviour {
 		{
 			MainMenuScript.isProfile	= true;
 		}
+		// The profile screen's sign-in buttons, read by MainMenuProfileScreen.
+		else if(targetObject.transform.name == "ProfileFacebookButton")
+		{
+			MainMenuProfileScreen.showFBLoginWindow	= true;
+		}
+		else if(targetObject.transform.name == "ProfileGooglePlusButton")
+		{
+			MainMenuProfileScreen.googlePlusCalled	= true;
+		}
 		else if(targetObject.transform.name == "Button_Options")
 		{
 			MainMenuScript.isOption	= true;

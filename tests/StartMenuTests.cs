@@ -153,6 +153,34 @@ public class StartMenuTests
 	}
 
 	[Fact]
+	public void ProfileScreenSignInButtonsPrintTheRefusalAndRegisterNobody()
+	{
+		Launch("MainMenu", "Bob");
+		Tap("Button_Profile");
+		Tap("ProfileFacebookButton");
+		Tap("ProfileGooglePlusButton");
+		UnityPlayer.Wait(3);
+		Assert.True(TestGame.Printed("[facebook] Login email,publish_actions: user cancelled, not signed in"));
+		Assert.True(TestGame.Printed("[google] Authenticate: not signed in"));
+		Assert.DoesNotContain(GameServerStandIn.Received, r => r.Contains("api-player/create"));
+		Assert.Equal(0, BowHunterMemory.GetPlayerID());
+	}
+
+	[Fact]
+	public void ProfileScreenFacebookSignInRegistersThePlayerAndGreysTheButtons()
+	{
+		Launch("MainMenu", "Bob");
+		FB.SignInForTest("555", "bob@example.org");
+		Tap("Button_Profile");
+		Tap("ProfileFacebookButton");
+		UnityPlayer.Wait(3);
+		Assert.Contains(GameServerStandIn.Received, r => r.Contains("api-player/create") && r.Contains("Bob") && r.Contains("socialId”:”555"));
+		Assert.Equal(1, BowHunterMemory.GetPlayerID());
+		Assert.Contains("ProfileFacebookButton: sprite 5", UnityPlayer.Look());
+		Assert.False(GameObject.Find("ProfileGooglePlusButton").GetComponent<tk2dButton>().enabled);
+	}
+
+	[Fact]
 	public void StartSceneLoadsThePreloaderWhichGoesAfterAFrame()
 	{
 		Launch("MainMenu", "Bob");

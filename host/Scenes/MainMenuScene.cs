@@ -6,6 +6,8 @@ public static class MainMenuScene
 {
 	public static void Build()
 	{
+		new GameObject("CheckInternetConnection").AddComponent<CheckInternetConnection>();
+		new GameObject("PlayerCreate").AddComponent<PlayerCreate>();
 		new GameObject("Main Camera").AddComponent<MainMenuMoveScript>().rotateSpeed = 2f;
 		MainMenuScript menu = new GameObject("MainMenu").AddComponent<MainMenuScript>();
 		foreach (string name in new[] { "Button_Start", "Button_Credits", "Button_Options", "Button_Profile", "Button_Trophy" })
