@@ -41,7 +41,7 @@ public class gui_demo : MonoBehaviour
 				GUI.color = Color.yellow;
 				if(GUI.Button(new Rect(Screen.width / 2 - 70, Screen.height / 2, 140, 50), "Buy Full Version!"))
 				{ 
-					AndroidPlugins.BuyItem("0", "Purchase Successful You will Receive your Package via your Email",gameObject.name,  "PaidForItem");
+					AndroidPlugins.BuyItem("0", "Purchase Successful You will Receive your Package via your Email",gameObject.name,  "PurchasedItem");
 				}	
 		
 				if(GUI.Button(new Rect(Screen.width / 2 - 85, Screen.height / 2 - 70, 170, 50), "Download Demo for Unity"))

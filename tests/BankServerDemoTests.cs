@@ -25,6 +25,21 @@ public class BankServerDemoTests
 		Assert.True(TestGame.Printed("[url] http://plugins.example/images/androidpluginsunity/androidpluginsdemo.zip"));
 	}
 
+	// Issue 20: a paid "Buy Full Version!" is answered to the demo's own method.
+	[Fact]
+	public void GuiDemoPaidPurchaseReachesItsCallback()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("gui_demo");
+		AndroidPlugins.MarkPaidForTest("0");
+		UnityPlayer.Frame();
+		UnityPlayer.Tap("Send 1/1 Notification With Vibrate SOS");
+		UnityPlayer.Frame();
+		Assert.True(UnityPlayer.Tap("Buy Full Version!"));
+		Assert.True(TestGame.Printed("[billing] BuyItem 0: paid"));
+		Assert.False(TestGame.Printed("has no receiver"));
+	}
+
 	[Fact]
 	public void BankPageStartsBillingUnpaidAndProShopReturns()
 	{

@@ -23,7 +23,7 @@ public static class AndroidPlugins
 	}
 
 	// Billing: unpaid, no callback. An item a test marked paid is answered by sending `callbackMethod` (with the item id)
-	// to the object named `objectName`.
+	// to the object named `objectName`; a callback that no method receives is reported (SendMessage with a receiver required).
 	public static void BuyItem(string itemId, string message, string objectName, string callbackMethod)
 	{
 		if (!paidForTest.Contains(itemId))
@@ -35,7 +35,7 @@ public static class AndroidPlugins
 		GameObject receiver = GameObject.Find(objectName);
 		if (receiver != null)
 		{
-			receiver.SendMessage(callbackMethod, itemId, SendMessageOptions.DontRequireReceiver);
+			receiver.SendMessage(callbackMethod, itemId, SendMessageOptions.RequireReceiver);
 		}
 	}
 
