@@ -40,6 +40,21 @@ public class BankServerDemoTests
 		Assert.False(TestGame.Printed("has no receiver"));
 	}
 
+	// Issue 20: a tapped text field takes what is typed; the notification sends the typed subject and message.
+	[Fact]
+	public void GuiDemoSendsTheTypedSubjectAndMessage()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("gui_demo");
+		UnityPlayer.Frame();
+		Assert.True(UnityPlayer.Tap("Test Subject"));
+		UnityPlayer.InputText = "Deer spotted";
+		Assert.True(UnityPlayer.Tap("Test Message"));
+		UnityPlayer.InputText = "Big buck";
+		UnityPlayer.Tap("Send 1/1 Notification With Vibrate SOS");
+		Assert.True(TestGame.Printed("[notification] Deer spotted: Big buck"));
+	}
+
 	[Fact]
 	public void BankPageStartsBillingUnpaidAndProShopReturns()
 	{

@@ -1,4 +1,4 @@
-// Stand-in for Unity 4's immediate-mode GUI (engine not rebuilt): nothing is drawn; a button answers the tap of its label.
+// Stand-in for Unity 4's immediate-mode GUI (engine not rebuilt): nothing is drawn; a button answers the tap of its label, a text field takes the focus on a tap of its text.
 using System;
 using System.Collections.Generic;
 
@@ -17,6 +17,24 @@ namespace UnityEngine
 			return Engine.LabelClicked(text);
 		}
 
-		public static string TextField(Rect position, string text) { return text; }
+		// The text field that has the keyboard focus, by its place on screen.
+		internal static Rect? focusedField;
+
+		// A tap on a field's text gives it the focus and opens the keyboard on that text;
+		// the focused field's text is then what the player types (UnityPlayer.InputText).
+		public static string TextField(Rect position, string text)
+		{
+			Engine.DrawnLabel(text);
+			if (Engine.LabelClicked(text))
+			{
+				focusedField = position;
+				TouchScreenKeyboard.Open(text);
+			}
+			if (focusedField.Equals(position))
+			{
+				return UnityPlayer.InputText;
+			}
+			return text;
+		}
 	}
 }

@@ -125,6 +125,7 @@ namespace UnityEngine
 			Time.Reset();
 			Input.Clear();
 			GUI.color = Color.white;
+			GUI.focusedField = null;
 			Application.levelName = "";
 			Application.levelIndex = -1;
 			Social.Reset();
