@@ -95,6 +95,10 @@ public partial class tk2dButton : MonoBehaviour {
 			ProShopManagerInAppBilling.intializeOpenIAB = true;
 
 		}
+		else if(targetObject.transform.name.StartsWith("GoldPack"))
+		{
+			ProShopManagerInAppBilling.buyGoldPack = int.Parse(targetObject.transform.name.Substring(8));
+		}
 
 		//IN-HUNT SHOP
 		else if(targetObject.transform.name == "saltlickCashPurchaseButton") { InGamePurchaseScreen.buy_saltlick_cash = true; }

@@ -72,6 +72,24 @@ public class BankServerDemoTests
 		Assert.True(cash == Storage.totalMoney && cash == BowHunterMemory.GetOBuck() && gold == Storage.totalGold && gold == BowHunterMemory.GetGold());
 	}
 
+	// Issue 20: each bank pack asks billing; unpaid leaves the money as it was, a paid pack's gold is credited, saved and shown.
+	[Fact]
+	public void BankPacksAnswerUnpaidAndAPaidPackCreditsItsGold()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("ProShop");
+		UnityPlayer.Wait(1);
+		int cash = Storage.totalMoney, gold = Storage.totalGold;
+		Tap("Button_Bank");
+		foreach (string pack in new[] { "GoldPack1", "GoldPack2", "GoldPack3" }) Tap(pack);
+		Assert.Equal(3, UnityPlayer.Output.FindAll(l => l.StartsWith("[billing]") && l.EndsWith(": unpaid")).Count);
+		Assert.True(cash == Storage.totalMoney && cash == BowHunterMemory.GetOBuck() && gold == Storage.totalGold && gold == BowHunterMemory.GetGold());
+		AndroidPlugins.MarkPaidForTest("Medium Gold Pack");
+		Tap("GoldPack2");
+		Assert.True(cash == Storage.totalMoney && gold + 500 == Storage.totalGold && gold + 500 == BowHunterMemory.GetGold());
+		Assert.Contains("totalGold: " + (gold + 500), UnityPlayer.Look());
+	}
+
 	// Online with a player id, the shop visit's details, an arrow bought there and a lost hunt reach the server; else none.
 	[Theory]
 	[InlineData(true, 7, 1)]

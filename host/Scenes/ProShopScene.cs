@@ -11,7 +11,7 @@ public static class ProShopScene
 		SceneParts.GameTables();
 		new GameObject("CheckInternetConnection").AddComponent<CheckInternetConnection>();
 		new GameObject("ServerPosts").AddComponent<InGameItemPost>().gameObject.AddComponent<PlayerDetailsPost>();
-		new GameObject("InAppBilling").AddComponent<ProShopManagerInAppBilling>();
+		ProShopManagerInAppBilling billing = new GameObject("InAppBilling").AddComponent<ProShopManagerInAppBilling>();
 		new GameObject("XPBar").AddComponent<XPLevelManager>();
 
 		GameObject main = new GameObject("Main");
@@ -38,7 +38,10 @@ public static class ProShopScene
 		shop.stabilizerSelection = Page("StabilizerSelection", main, true);
 		shop.areaSelection = Page("AreaSelection", main, false);
 		shop.inAppPurchase = Page("InAppPurchase", main, false);
-		shop.inAppPurchase.AddComponent<tk2dSprite>();   // the bank page shows no product: the code names none
+		shop.inAppPurchase.AddComponent<tk2dSprite>();
+		// The bank page's gold packs, one button each (GoldPack1..N), showing its pack.
+		billing.goldPackText = new tk2dTextMesh[ProShopManagerInAppBilling.GoldPackName.Count];
+		for (int i = 0; i < billing.goldPackText.Length; i++) billing.goldPackText[i] = Button("GoldPack" + (i + 1), shop.inAppPurchase).AddComponent<tk2dTextMesh>();
 		shop.levelSelection = Page("LevelSelection", main, false);
 
 		// Bow page: the 35 bows, the chosen one's details, buy (price on the button), equip, upgrade.
