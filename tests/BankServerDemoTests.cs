@@ -25,6 +25,36 @@ public class BankServerDemoTests
 		Assert.True(TestGame.Printed("[url] http://plugins.example/images/androidpluginsunity/androidpluginsdemo.zip"));
 	}
 
+	// Issue 20: a paid "Buy Full Version!" is answered to the demo's own method.
+	[Fact]
+	public void GuiDemoPaidPurchaseReachesItsCallback()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("gui_demo");
+		AndroidPlugins.MarkPaidForTest("0");
+		UnityPlayer.Frame();
+		UnityPlayer.Tap("Send 1/1 Notification With Vibrate SOS");
+		UnityPlayer.Frame();
+		Assert.True(UnityPlayer.Tap("Buy Full Version!"));
+		Assert.True(TestGame.Printed("[billing] BuyItem 0: paid"));
+		Assert.False(TestGame.Printed("has no receiver"));
+	}
+
+	// Issue 20: a tapped text field takes what is typed; the notification sends the typed subject and message.
+	[Fact]
+	public void GuiDemoSendsTheTypedSubjectAndMessage()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("gui_demo");
+		UnityPlayer.Frame();
+		Assert.True(UnityPlayer.Tap("Test Subject"));
+		UnityPlayer.InputText = "Deer spotted";
+		Assert.True(UnityPlayer.Tap("Test Message"));
+		UnityPlayer.InputText = "Big buck";
+		UnityPlayer.Tap("Send 1/1 Notification With Vibrate SOS");
+		Assert.True(TestGame.Printed("[notification] Deer spotted: Big buck"));
+	}
+
 	[Fact]
 	public void BankPageStartsBillingUnpaidAndProShopReturns()
 	{
@@ -40,6 +70,24 @@ public class BankServerDemoTests
 		Assert.DoesNotContain("InAppPurchase: sprite 0", UnityPlayer.Look());
 		Assert.NotNull(GameObject.Find("Button_Bank"));
 		Assert.True(cash == Storage.totalMoney && cash == BowHunterMemory.GetOBuck() && gold == Storage.totalGold && gold == BowHunterMemory.GetGold());
+	}
+
+	// Issue 20: each bank pack asks billing; unpaid leaves the money as it was, a paid pack's gold is credited, saved and shown.
+	[Fact]
+	public void BankPacksAnswerUnpaidAndAPaidPackCreditsItsGold()
+	{
+		TestGame.FreshPrefs();
+		TestGame.Start("ProShop");
+		UnityPlayer.Wait(1);
+		int cash = Storage.totalMoney, gold = Storage.totalGold;
+		Tap("Button_Bank");
+		foreach (string pack in new[] { "GoldPack1", "GoldPack2", "GoldPack3" }) Tap(pack);
+		Assert.Equal(3, UnityPlayer.Output.FindAll(l => l.StartsWith("[billing]") && l.EndsWith(": unpaid")).Count);
+		Assert.True(cash == Storage.totalMoney && cash == BowHunterMemory.GetOBuck() && gold == Storage.totalGold && gold == BowHunterMemory.GetGold());
+		AndroidPlugins.MarkPaidForTest("Medium Gold Pack");
+		Tap("GoldPack2");
+		Assert.True(cash == Storage.totalMoney && gold + 500 == Storage.totalGold && gold + 500 == BowHunterMemory.GetGold());
+		Assert.Contains("totalGold: " + (gold + 500), UnityPlayer.Look());
 	}
 
 	// Online with a player id, the shop visit's details, an arrow bought there and a lost hunt reach the server; else none.
