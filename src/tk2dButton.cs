@@ -264,6 +264,14 @@ public partial class tk2dButton : MonoBehaviour {
 			}
 		}
 		else if(targetObject.transform.name == "EnergyPrompt") { ProShopManager.showEnergyPrompt = false; }
+		else if(targetObject.transform.name == "MoneyPrompt")
+		{
+			ProShopManager.showMoneyPrompt = false;
+		}
+		else if(targetObject.transform.name == "GoldPrompt")
+		{
+			ProShopManager.showGoldPrompt = false;
+		}
 		else if(targetObject.transform.name == "NotRecomendedGearPrompt") { ProShopManager.RecomendedGearNotSelectedOnce = true; }
 		else if(targetObject.transform.name == "ProgressionHuntButton") { MissionManager.ProgreassionHunt = true; MissionManager.CashHunt = false; MissionManager.InvitationHunt = false; }
 		else if(targetObject.transform.name == "CashHuntButton")

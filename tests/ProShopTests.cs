@@ -191,4 +191,15 @@ public class ProShopTests
 		Assert.Equal(1, BowTextureStatus.BowTextureNumber);
 		Assert.True(Shows("Button_Hunter: sprite 22"));
 	}
+
+	// Issue 16: the not-enough prompts close with a tap.
+	[Theory]
+	[InlineData("BowCashButton", "MoneyPrompt")]
+	[InlineData("BowGoldButton", "GoldPrompt")]
+	public void NotEnoughPromptClosesWithATap(string button, string prompt)
+	{
+		Shop(100, 10);
+		Assert.True(Tap("Button_Bow BowItem3 " + button) && Shows(prompt + ": sprite 0"));
+		Assert.True(Tap(prompt) && !Shows(prompt + ": sprite 0") && Shows("BowTitle: Cobra"));
+	}
 }

@@ -153,10 +153,8 @@ public static class ProShopScene
 		}
 
 		// Prompts the shop shows from its flags.
-		shop.GoldPrompt = Child("GoldPrompt", null);
-		shop.GoldPrompt.AddComponent<tk2dSprite>();
-		shop.MoneyPrompt = Child("MoneyPrompt", null);
-		shop.MoneyPrompt.AddComponent<tk2dSprite>();
+		shop.GoldPrompt = Button("GoldPrompt", null);   // a tap closes it, as the energy prompt
+		shop.MoneyPrompt = Button("MoneyPrompt", null);
 		shop.BowDecayPrompt = Child("BowDecayPrompt", null);
 		Fields(shop, shop.BowDecayPrompt, false, "BowDecayBowName", "BowDecayImage", "BowDecayReapir20Price", "BowDecayReapirFullPrice", "BowDecayText", "BowDecayDescription");
 		Fields(shop, shop.BowDecayPrompt, true, "BowDecayReapir20", "BowDecayReapirFull");
