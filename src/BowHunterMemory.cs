@@ -54,7 +54,11 @@ public class BowHunterMemory {
 	public static int GetCamouflageEquipped() { return PlayerPrefs.GetInt(Storage.camouflageEquippedString); }
 	public static void SetCamouflageEquipped(int camouflage) { PlayerPrefs.SetInt(Storage.camouflageEquippedString, camouflage); }
 
-	// Batteries and bait counts
+	// Batteries, bait, energy drink and munch counts
+	public static int GetEnergyDrinkEquipped() { return PlayerPrefs.GetInt(Storage.energyDrinkString); }
+	public static void SetEnergyDrinkEquipped(int count) { PlayerPrefs.SetInt(Storage.energyDrinkString, count); }
+	public static int GetHunterMunchEquipped() { return PlayerPrefs.GetInt(Storage.hunterMunchString); }
+	public static void SetHunterMunchEquipped(int count) { PlayerPrefs.SetInt(Storage.hunterMunchString, count); }
 	public static int GetInfraredEquipped() { return PlayerPrefs.GetInt(Storage.infraredBatteryString); }
 	public static void SetInfraredEquipped(int count) { PlayerPrefs.SetInt(Storage.infraredBatteryString, count); }
 	public static int GetRangefinderEquipped() { return PlayerPrefs.GetInt(Storage.rangefinderBatteryString); }

@@ -5173,13 +5173,14 @@ public partial class ProShopManager : MonoBehaviour
 			}
 		} else if (button.StartsWith ("Accessory")) {
 			// The page shows menu position p with Storage entry 3, 1, 0, 4, 2, 5, 6 and sells one
-			// more of a counted item (battery, salt lick, corn); the energy drink and the munch keep
-			// no count.
+			// more of the item (energy drink, battery, munch, salt lick, corn), counted under its key.
 			n = new int[] {3, 1, 0, 4, 2, 5, 6}[currentAccessory - 1];
-			if (currentAccessory != 1 && currentAccessory != 4 && PayItem (gold, Storage.Acessories_Cash[n], Storage.Acessories_Gold[n])) {
+			if (PayItem (gold, Storage.Acessories_Cash[n], Storage.Acessories_Gold[n])) {
 				switch (currentAccessory) {
+				case 1: BowHunterMemory.SetEnergyDrinkEquipped (BowHunterMemory.GetEnergyDrinkEquipped () + 1); break;
 				case 2: BowHunterMemory.SetInfraredEquipped (++infraredBatteryCount); break;
 				case 3: BowHunterMemory.SetRangefinderEquipped (++rangeFinderBatteryCount); break;
+				case 4: BowHunterMemory.SetHunterMunchEquipped (BowHunterMemory.GetHunterMunchEquipped () + 1); break;
 				case 5: BowHunterMemory.SetThermalEquipped (++thermalBatteryCount); break;
 				case 6: BowHunterMemory.SetSaltLickEquipped (++ThrowFood.saltlickNumber); break;
 				case 7: BowHunterMemory.SetCornEquipped (++ThrowFood.cornNumber); break;

@@ -28,6 +28,14 @@ public class ProShopTests
 
 	static bool Shows(string line) { return UnityPlayer.Look().Contains(line); }
 
+	// A new launch on the same PlayerPrefs file: the statics start over, only what was saved remains.
+	static void Relaunch()
+	{
+		UnityPlayer.Reset(typeof(Storage).Assembly);
+		TestGame.Start("ProShop");
+		UnityPlayer.Wait(0.2f);
+	}
+
 	const string Upgrade = "Button_Bow BowUpgradeButton ";
 
 	[Fact]
@@ -192,7 +200,7 @@ public class ProShopTests
 		Assert.True(Shows("Button_Hunter: sprite 22"));
 	}
 
-	// Issue 16: the not-enough prompts close with a tap.
+	// Issue 16: the not-enough prompts close with a tap; the energy drink and munch sell for gold.
 	[Theory]
 	[InlineData("BowCashButton", "MoneyPrompt")]
 	[InlineData("BowGoldButton", "GoldPrompt")]
@@ -201,5 +209,17 @@ public class ProShopTests
 		Shop(100, 10);
 		Assert.True(Tap("Button_Bow BowItem3 " + button) && Shows(prompt + ": sprite 0"));
 		Assert.True(Tap(prompt) && !Shows(prompt + ": sprite 0") && Shows("BowTitle: Cobra"));
+	}
+
+	[Fact]
+	public void EnergyDrinkAndMunchAreBoughtForGoldAndKeptAcrossARelaunch()
+	{
+		Shop(500, 120);
+		Assert.True(Tap("Button_Item AccessoryItem1 AccessoryGoldButton AccessoryItem4 AccessoryGoldButton AccessoryGoldButton"));
+		Assert.True(Shows("GoldPrompt: sprite 0"));
+		Relaunch();
+		Assert.Equal(0, BowHunterMemory.GetGold());
+		Assert.Equal(1, BowHunterMemory.GetEnergyDrinkEquipped());
+		Assert.Equal(1, BowHunterMemory.GetHunterMunchEquipped());
 	}
 }
