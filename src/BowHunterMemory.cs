@@ -53,6 +53,8 @@ public class BowHunterMemory {
 	public static void SetQuiverEquipped(int quiver) { PlayerPrefs.SetInt(Storage.quiverEquippedString, quiver); }
 	public static int GetCamouflageEquipped() { return PlayerPrefs.GetInt(Storage.camouflageEquippedString); }
 	public static void SetCamouflageEquipped(int camouflage) { PlayerPrefs.SetInt(Storage.camouflageEquippedString, camouflage); }
+	public static int GetOutfitEquipped() { return PlayerPrefs.GetInt(Storage.outfitEquippedString); }
+	public static void SetOutfitEquipped(int outfit) { PlayerPrefs.SetInt(Storage.outfitEquippedString, outfit); }
 
 	// Batteries, bait, energy drink and munch counts
 	public static int GetEnergyDrinkEquipped() { return PlayerPrefs.GetInt(Storage.energyDrinkString); }

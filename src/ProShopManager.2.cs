@@ -418,6 +418,7 @@ public partial class ProShopManager : MonoBehaviour
 		ThrowFood.saltlickNumber = BowHunterMemory.GetSaltLickEquipped() != 0 ? BowHunterMemory.GetSaltLickEquipped() : 0;
 		ThrowFood.cornNumber = BowHunterMemory.GetCornEquipped() != 0 ? BowHunterMemory.GetCornEquipped() : 0;
 		camouflageEquipped = BowHunterMemory.GetCamouflageEquipped() != 0 ? BowHunterMemory.GetCamouflageEquipped() : 0;
+		ClothingSelectionManager.OutFitNumber = BowHunterMemory.GetOutfitEquipped() != 0 ? BowHunterMemory.GetOutfitEquipped() : 1;
 	
 		// Starter bait of one salt lick and one corn is granted and saved only at progression 0
 		// when the player has neither. Because of the main-menu reset above, this can also happen

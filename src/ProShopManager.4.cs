@@ -5208,7 +5208,7 @@ public partial class ProShopManager : MonoBehaviour
 		case "SightEquipButton": sightEquiped = WeaponSelectionButtonStatus.currentRearsight; BowHunterMemory.SetSightEquipped (sightEquiped); break;
 		case "StabilizerEquipButton": stabilizerEquiped = WeaponSelectionButtonStatus.currentStabilizer; BowHunterMemory.SetStabilizerEquipped (stabilizerEquiped); break;
 		case "OpticsEquipButton": OpticsEquiped = currentOptics; BowHunterMemory.SetOpticsEquipped (OpticsEquiped); break;
-		case "ClothEquipButton": ClothingSelectionManager.OutFitNumber = currentCloth; break;
+		case "ClothEquipButton": ClothingSelectionManager.OutFitNumber = currentCloth; BowHunterMemory.SetOutfitEquipped (ClothingSelectionManager.OutFitNumber); break;
 		}
 	}
 }

@@ -51,6 +51,7 @@ public class Storage : MonoBehaviour {
 	public const string stabilizerEquippedString			= "BowHunter_StabilizerEquipped";			// Stabilizer equipped
 	public const string quiverEquippedString				= "BowHunter_QuiverEquipped";				// Quiver equipped
 	public const string camouflageEquippedString			= "BowHunter_CamouflageEquipped";			// Camouflage equipped	
+	public const string outfitEquippedString				= "BowHunter_OutfitEquipped";				// Outfit worn
 	
 	/// <summary>
 	/// The accessory keys are listed in the same order as the AcessoriesDesc entries for the first

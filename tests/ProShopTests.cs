@@ -200,7 +200,8 @@ public class ProShopTests
 		Assert.True(Shows("Button_Hunter: sprite 22"));
 	}
 
-	// Issue 16: the not-enough prompts close with a tap; the energy drink and munch sell for gold.
+	// Issue 16: the not-enough prompts close with a tap; the energy drink and munch sell for gold;
+	// the worn outfit is kept.
 	[Theory]
 	[InlineData("BowCashButton", "MoneyPrompt")]
 	[InlineData("BowGoldButton", "GoldPrompt")]
@@ -221,5 +222,15 @@ public class ProShopTests
 		Assert.Equal(0, BowHunterMemory.GetGold());
 		Assert.Equal(1, BowHunterMemory.GetEnergyDrinkEquipped());
 		Assert.Equal(1, BowHunterMemory.GetHunterMunchEquipped());
+	}
+
+	[Fact]
+	public void WornOutfitIsKeptAcrossARelaunchAndWoodlandStaysOwned()
+	{
+		Shop(500, 100);
+		Assert.True(Tap("Button_Clothing ClothItem2 clothBuyGold ClothEquipButton"));
+		Relaunch();
+		Assert.True(Tap("Button_Clothing ClothItem2") && Shows("ClothEquipButton: sprite 43"));
+		Assert.True(Tap("ClothItem1 ClothEquipButton ClothItem2") && Shows("ClothEquipButton: sprite 42") && !Shows("clothBuyGold: sprite 0"));
 	}
 }
