@@ -99,4 +99,21 @@ public class TrophyRoomTests
 		Tap("TrophyBack");
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
+
+	// Issue 16: bow 35, the last the shop sells, has its row in the room's table.
+	[Fact]
+	public void RoomWithBow35ShowsItsNameHeadsAndBackReturns()
+	{
+		TestGame.FreshPrefs();
+		BowHunterMemory.SetBowEquipped(35);
+		BowHunterMemory.SetProgressionHuntNumber(4);
+		TestGame.Start("TrophyRoom");
+		UnityPlayer.Wait(0.5f);
+		Assert.True(Shows("currentBow: Bow 35") && Shows("currentArrow: Regular Arrow"));
+		Assert.True(Tap("Place1") && Shows("Head2: sprite 2"));
+		Tap("FacebookButton");
+		UnityPlayer.Wait(1);
+		Assert.True(Tap("ShareButton") && Tap("TrophyBack"));
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
 }
