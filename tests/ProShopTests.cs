@@ -28,6 +28,14 @@ public class ProShopTests
 
 	static bool Shows(string line) { return UnityPlayer.Look().Contains(line); }
 
+	// A new launch on the same PlayerPrefs file: the statics start over, only what was saved remains.
+	static void Relaunch()
+	{
+		UnityPlayer.Reset(typeof(Storage).Assembly);
+		TestGame.Start("ProShop");
+		UnityPlayer.Wait(0.2f);
+	}
+
 	const string Upgrade = "Button_Bow BowUpgradeButton ";
 
 	[Fact]
@@ -190,5 +198,39 @@ public class ProShopTests
 		Assert.True(GameObject.Find(model) != null && GameObject.Find(model.Replace("3", "1")) == null);
 		Assert.Equal(1, BowTextureStatus.BowTextureNumber);
 		Assert.True(Shows("Button_Hunter: sprite 22"));
+	}
+
+	// Issue 16: the not-enough prompts close with a tap; the energy drink and munch sell for gold;
+	// the worn outfit is kept.
+	[Theory]
+	[InlineData("BowCashButton", "MoneyPrompt")]
+	[InlineData("BowGoldButton", "GoldPrompt")]
+	public void NotEnoughPromptClosesWithATap(string button, string prompt)
+	{
+		Shop(100, 10);
+		Assert.True(Tap("Button_Bow BowItem3 " + button) && Shows(prompt + ": sprite 0"));
+		Assert.True(Tap(prompt) && !Shows(prompt + ": sprite 0") && Shows("BowTitle: Cobra"));
+	}
+
+	[Fact]
+	public void EnergyDrinkAndMunchAreBoughtForGoldAndKeptAcrossARelaunch()
+	{
+		Shop(500, 120);
+		Assert.True(Tap("Button_Item AccessoryItem1 AccessoryGoldButton AccessoryItem4 AccessoryGoldButton AccessoryGoldButton"));
+		Assert.True(Shows("GoldPrompt: sprite 0"));
+		Relaunch();
+		Assert.Equal(0, BowHunterMemory.GetGold());
+		Assert.Equal(1, BowHunterMemory.GetEnergyDrinkEquipped());
+		Assert.Equal(1, BowHunterMemory.GetHunterMunchEquipped());
+	}
+
+	[Fact]
+	public void WornOutfitIsKeptAcrossARelaunchAndWoodlandStaysOwned()
+	{
+		Shop(500, 100);
+		Assert.True(Tap("Button_Clothing ClothItem2 clothBuyGold ClothEquipButton"));
+		Relaunch();
+		Assert.True(Tap("Button_Clothing ClothItem2") && Shows("ClothEquipButton: sprite 43"));
+		Assert.True(Tap("ClothItem1 ClothEquipButton ClothItem2") && Shows("ClothEquipButton: sprite 42") && !Shows("clothBuyGold: sprite 0"));
 	}
 }
