@@ -5,6 +5,7 @@ public class PlayerControlScript : MonoBehaviour {
 	#region Attribute
 	
 	public EasyButton zoom, pauseButton, shootButton;
+	public EasyButton skipTutorialButton;
 	public Texture2D[] shootButtonTexture;
 	public EasyButton infraredButton;
 	public static int infrared_battery_number;
@@ -70,6 +71,15 @@ public class PlayerControlScript : MonoBehaviour {
 			// second prompt right after this one.
 			arrow_count_prompt = 0;
 		}
+	}
+	
+	/// <summary>
+	/// Hunt 1's step overlay (TutorialScript) goes on when the step it shows gets its counter set:
+	/// 2 when its view is turned on (or the arrow shot), 4 when the view is turned off again.
+	/// </summary>
+	static bool IsTutorialStep(string step)
+	{
+		return ProShopManager.ProgressionHuntNumber == 1 && TutorialScript.tutorial == step;
 	}
 	
 	#region MonoBehaviour Funcs
@@ -599,11 +609,19 @@ public class PlayerControlScript : MonoBehaviour {
 							((Transform)(gunHanddle.CurrentGun).transform).animation["Zoom"].wrapMode = WrapMode.ClampForever;
 						}
 						shootButton.isActivated = true;
+						if(IsTutorialStep("Zoom"))
+						{
+							TutorialScript.zoomTutorial = 2;
+						}
 					}
 					else
 					{
 						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
 							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						}
+						if(IsTutorialStep("Zoom"))
+						{
+							TutorialScript.zoomTutorial = 4;
 						}
 						if(ArrowCount == 0)
 						{
@@ -721,6 +739,10 @@ public class PlayerControlScript : MonoBehaviour {
 							shootButton.buttonState = EasyButton.ButtonState.Up;
 							gunHanddle.Shoot();
 							gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
+							if(IsTutorialStep("Shoot"))
+							{
+								TutorialScript.shootTutorial = 2;
+							}
 
 						}
 
@@ -791,6 +813,10 @@ public class PlayerControlScript : MonoBehaviour {
 						if(infraredBatteryFrameCounter < 9)
 						{
 							infraredButtonClicked = true;
+							if(IsTutorialStep("Infrared"))
+							{
+								TutorialScript.InfraredTutorial = 2;
+							}
 						}
 						else
 						{
@@ -807,6 +833,10 @@ public class PlayerControlScript : MonoBehaviour {
 					}
 					else if(playerCamera.GetComponent<PP_NightVisionViewer>().enabled){
 						infraredButtonClicked = false;
+						if(IsTutorialStep("Infrared"))
+						{
+							TutorialScript.InfraredTutorial = 4;
+						}
 					}
 					playerCamera.GetComponent<PP_SinCity>().enabled = false;
 					thermalCamera.SetActive(false);
@@ -837,6 +867,10 @@ public class PlayerControlScript : MonoBehaviour {
 						if(thermalBatteryFrameCounter < 9)
 						{
 							thermalButtonClicked = true;
+							if(IsTutorialStep("Thermal"))
+							{
+								TutorialScript.ThermalTutorial = 2;
+							}
 						}
 						else
 						{
@@ -853,6 +887,10 @@ public class PlayerControlScript : MonoBehaviour {
 					}
 					else{
 						thermalButtonClicked = false;
+						if(IsTutorialStep("Thermal"))
+						{
+							TutorialScript.ThermalTutorial = 4;
+						}
 					}
 					thermalButton.buttonState = EasyButton.ButtonState.Up;
 					playerCamera.GetComponent<PP_NightVisionViewer>().enabled = false;
@@ -872,6 +910,14 @@ public class PlayerControlScript : MonoBehaviour {
 						GamePlayTutorial.thermalClicked = false;
 					}
 				}
+			}
+
+			// The tutorial hunt's skip button (GameManager shows it only there) ends the tutorial as
+			// its last shot does.
+			if (skipTutorialButton.buttonState == EasyButton.ButtonState.Down)
+			{
+				skipTutorialButton.buttonState = EasyButton.ButtonState.Up;
+				GameManager.isLevelUp = true;
 			}
 		}
 

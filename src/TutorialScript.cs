@@ -151,6 +151,8 @@ public class TutorialScript : MonoBehaviour
 			{
 				shootTutorial = 3;
 				DeactivateAllTutorial();
+				// The overlay ends here; left on, the steps above would show step 6 again next frame.
+				show_tutorial = false;
 				
 			}
 		}

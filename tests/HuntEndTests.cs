@@ -243,6 +243,50 @@ public class HuntEndTests
 		Assert.True(TestGame.Printed("[scene] ProShop"));
 	}
 
+	// The first launch's tutorial hunt can be skipped: its skip button ends it as the last shot does, at the tutorial-complete screen.
+	[Fact]
+	public void TheTutorialHuntsSkipButtonGoesToTheTutorialCompleteScreen()
+	{
+		Hunt(0);
+		GamePlayTutorial.FromScene = "LogoSponsor";
+		UnityPlayer.Tap("SkipTutorialButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.True(GameManager.isLevelUp);
+		Assert.Contains("Next: texture Next", UnityPlayer.Look());
+		UnityPlayer.Tap("Next");
+		Assert.True(PlayerPrefs.HasKey("BowHunter_FirstTimeTutorial"));
+		Assert.True(TestGame.Printed("[scene] Logo&SponsorPage"));
+	}
+
+	// Hunt 1's step overlay follows the player: walk (the right joystick turns nothing before), turn, thermal and infrared on
+	// and off, the bow raised and lowered, then the shot closes it.
+	[Fact]
+	public void Hunt1sStepOverlayWalksThroughItsSteps()
+	{
+		Load(1);
+		ProShopManager.thermalBatteryCount = ProShopManager.infraredBatteryCount = 1;
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+		TestGame.Push("joystickRight", 1, 0, 1);
+		Assert.Contains("Tutorial1: sprite 0", UnityPlayer.Look());
+		TestGame.Push("joystickLeft", 0, 1, 1);
+		Assert.Contains("Tutorial2: sprite 0", UnityPlayer.Look());
+		TestGame.Push("joystickRight", 1, 0, 1);
+		string[] steps = { "Tutorial3Text: Tap on this icon to enable thermal camera", "thermalButton",
+			"Tutorial3Text: Tap on this icon to disable thermal camera", "thermalButton",
+			"Tutorial4Text: Tap on this icon to enable infrared camera", "infraredButton",
+			"Tutorial4Text: Tap on this icon to disable infrared camera", "infraredButton",
+			"Tutorial5Text: Tap on this icon to Zoom in", "zoom", "Tutorial5Text: Tap on this icon to Zoom out", "zoom", "Tutorial6: sprite 0" };
+		for (int i = 0; i < steps.Length; i += 2)
+		{
+			Assert.Contains(steps[i], UnityPlayer.Look());
+			if (i + 1 < steps.Length) UnityPlayer.Tap(steps[i + 1]);
+		}
+		TestGame.Shoot("finalTerrain");
+		UnityPlayer.Wait(0.5f);
+		Assert.DoesNotContain(UnityPlayer.Look(), line => line.StartsWith("Tutorial"));
+	}
+
 	// Where the tutorial's Next goes: by where it was started from.
 	[Theory]
 	[InlineData("MainMenu", "MainMenu", 4)]

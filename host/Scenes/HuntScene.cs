@@ -85,6 +85,7 @@ public static class HuntScene
 		control.CornNumber = Part<TextMesh>("CornNumber", touch).gameObject;
 		control.jumButtonEasy = Part<EasyButton>("jumpButton", touch);
 		control.jumpButton = control.jumButtonEasy.gameObject;
+		control.skipTutorialButton = Part<EasyButton>("SkipTutorialButton", touch);
 		control.ArrowCounter = Part<TextMesh>("ArrowCounter", touch).gameObject;
 		control.ArrowCounterBG = Part<tk2dSprite>("ArrowCounterBG", touch).gameObject;
 		control.ArrowIcon = Part<tk2dSprite>("ArrowIcon", touch).gameObject;
@@ -94,6 +95,16 @@ public static class HuntScene
 		control.aimSpeedMultiplier = aimSpeed.gameObject;
 		control.aimJoystick = joystickRight;
 		joystickRight.AddComponent<EasyJoystick>().speed = new Vector2(13f, 13f);
+		// The joysticks drive the player (EasyTouch's direct mode): the left one walks it, the right one turns it and tilts its view.
+		EasyJoystick walk = joystickLeft.AddComponent<EasyJoystick>();
+		walk.speed = new Vector2(5f, 5f);
+		walk.XAxisTransform = player.transform;
+		walk.YAxisTransform = player.transform;
+		EasyJoystick turn = joystickRight.GetComponent<EasyJoystick>();
+		turn.XAxisTransform = player.transform;
+		turn.XTI = EasyJoystick.PropertiesInfluenced.Rotate;
+		turn.YAxisTransform = playerCamera.transform;
+		turn.YTI = EasyJoystick.PropertiesInfluenced.Rotate;
 		control.OpticsButton = Part<EasyButton>("OpticsButton", null);
 		control.ZoominButton = Part<EasyButton>("ZoominButton", null);
 		control.ZoomoutButton = Part<EasyButton>("ZoomoutButton", null);
@@ -198,9 +209,14 @@ public static class HuntScene
 		// The tutorial overlays of hunts 1 (six steps and the pause hint) and 3 (the bait hint).
 		GameObject tutorialCamera = SceneParts.Child("TutorialCamera", null);
 		gameManager.TutorialCamera = tutorialCamera;
+		gameManager.SkipTutorilaButton = control.skipTutorialButton.gameObject;
 		TutorialScript steps = tutorialCamera.AddComponent<TutorialScript>();
 		steps.Tutorials = new GameObject[6];
 		for (int i = 0; i < 6; i++) steps.Tutorials[i] = Part<tk2dSprite>("Tutorial" + (i + 1), tutorialCamera).gameObject;
+		// The thermal, infrared and zoom steps say what to tap in a text mesh, which the step rewrites once the view is on.
+		Part<tk2dTextMesh>("Tutorial3Text", steps.Tutorials[2]).text = "Tap on this icon to enable thermal camera";
+		Part<tk2dTextMesh>("Tutorial4Text", steps.Tutorials[3]).text = "Tap on this icon to enable infrared camera";
+		Part<tk2dTextMesh>("Tutorial5Text", steps.Tutorials[4]).text = "Tap on this icon to Zoom in";
 		steps.LeftJoystick = joystickLeft;
 		steps.RightJoystick = joystickRight;
 		steps.Player = player;
