@@ -2,86 +2,128 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// The presentation helpers, each on an object built the way a scene builder builds it, driven by the host's frame loop.
+// The presentation helpers on the objects the scene builders give them (host/Scenes), in a normal run of the host's frame loop.
 public class PresentationTests
 {
-	static Action build;
-
-	// Loads a one-off scene whose objects the test makes.
-	static void Run(Action scene)
+	// Hunt 1 with five arrows, started from its overlay.
+	static void Hunt()
 	{
 		TestGame.FreshPrefs();
-		build = scene;
-		UnityPlayer.AddScene("PresentationTest", () => build());
-		UnityPlayer.LoadLevel("PresentationTest");
+		ProShopManager.ProgressionHuntNumber = 1;
+		MissionManager.Hunt_type = 1;
+		ProShopManager.arrowEquipped = 2;
+		ProShopManager.Arrow2Count = 5;
+		UnityPlayer.LoadLevel("Hunt");
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
 	}
 
-	[Fact]
-	public void WeaponRotateTurnsTenDegreesASecond()
+	// A kill wins hunt 1: its encouragement, then (Okay) the win screen.
+	static void Win()
 	{
-		WeaponRotate bow = null;
-		Run(() => bow = new GameObject("Bow").AddComponent<WeaponRotate>());
+		Hunt();
+		TestGame.Shoot("Deer1");
 		UnityPlayer.Wait(3);
-		Assert.InRange(bow.transform.rotation.eulerAngles.y, 29.5f, 30.5f);
+		UnityPlayer.Tap("Okay");
+		UnityPlayer.Wait(0.1f);
 	}
 
-	[Fact]
-	public void FullScreenCoversTheScreenAtStart()
-	{
-		FullScreen full = null;
-		Run(() => full = new GameObject("Backdrop").AddComponent<FullScreen>());
-		UnityPlayer.Frame();
-		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), full.backend_texture.pixelInset);
-	}
+	static GUITexture Shown(string name) { return GameObject.Find(name).GetComponent<GUITexture>(); }
 
 	[Fact]
-	public void MouseDownSwapsTheTextureWhileTapped()
+	public void WeaponRotateTurnsTheShopsUpgradeBowTenDegreesASecond()
 	{
-		MouseDown button = null;
-		Run(() => {
-			button = new GameObject("PauseButton").AddComponent<MouseDown>();
-			button.originalTexture = new Texture2D(1, 1);
-			button.tapTexture = new Texture2D(1, 1);
-		});
-		UnityPlayer.Frame();
-		GUITexture shown = button.GetComponent<GUITexture>();
-		Texture whileHeld = null;
-		UnityPlayer.TapEnded += go => whileHeld = shown.texture;
-		UnityPlayer.Tap("PauseButton");
-		Assert.Same(button.tapTexture, whileHeld);
-		Assert.Same(button.originalTexture, shown.texture);
-	}
-
-	[Fact]
-	public void GUITextureAnimGrowsToItsAuthoredSize()
-	{
-		GUITextureAnim anim = null;
-		Run(() => {
-			GameObject popup = new GameObject("KillPopup");
-			popup.AddComponent<GUITexture>().pixelInset = new Rect(10, 20, 100, 50);
-			anim = popup.AddComponent<GUITextureAnim>();
-			anim.widthSpeed = 30;
-			anim.heightSpeed = 20;
-		});
-		UnityPlayer.Frame();
-		Assert.Equal(30, anim.GetComponent<GUITexture>().pixelInset.width);
+		TestGame.FreshPrefs();
+		TestGame.Start("ProShop");
 		UnityPlayer.Wait(0.2f);
-		Assert.True(anim.animationComplete);
-		Assert.Equal(new Rect(10, 20, 100, 50), anim.GetComponent<GUITexture>().pixelInset);
+		UnityPlayer.Tap("Button_Bow");
+		UnityPlayer.Wait(0.2f);
+		UnityPlayer.Tap("BowUpgradeButton");
+		UnityPlayer.Wait(0.2f);
+		Transform bow = GameObject.Find("UpgradeBow1").transform;
+		float start = bow.rotation.eulerAngles.y;
+		UnityPlayer.Wait(3);
+		Assert.InRange(bow.rotation.eulerAngles.y - start, 29.5f, 30.5f);
 	}
 
 	[Fact]
-	public void GUIParticleStepsOnceThroughItsFramesAndStopsOnTheLast()
+	public void FullScreenCoversTheScreenWithTheEncouragementBackground()
 	{
-		GUIParticle particle = null;
-		Run(() => {
-			particle = new GameObject("HeartShotParticle").AddComponent<GUIParticle>();
-			particle.animTex = new Texture2D[] { new Texture2D(1, 1), new Texture2D(1, 1), new Texture2D(1, 1) };
-			particle.frameTime = 0.1f;
-		});
+		Hunt();
+		TestGame.Shoot("Deer1");
+		UnityPlayer.Wait(3);
+		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), Shown("Background").pixelInset);
+	}
+
+	[Fact]
+	public void MouseDownShowsAHuntButtonsTapTextureWhilePressed()
+	{
+		TestGame.FreshPrefs();
+		ProShopManager.ProgressionHuntNumber = 1;
+		UnityPlayer.LoadLevel("Hunt");
+		UnityPlayer.Wait(0.1f);
+		GUITexture hunt = Shown("Hunt");
+		Texture whileHeld = null;
+		UnityPlayer.TapEnded += go => whileHeld = hunt.texture;
+		UnityPlayer.Tap("Hunt");
+		Assert.Equal("HuntTap", whileHeld.name);
+		Assert.Equal("Hunt", hunt.texture.name);
+		Assert.False(GameManager.isSceneStart);
+	}
+
+	[Fact]
+	public void GUITextureAnimGrowsTheRewardPopupToItsSize()
+	{
+		Win();
+		TestGame.Until(() => GameObject.Find("ObucksPrompt") != null);
+		GUITexture popup = Shown("ObucksPrompt");
 		UnityPlayer.Frame();
-		Assert.Same(particle.animTex[0], particle.GetComponent<GUITexture>().texture);
-		UnityPlayer.Wait(1);
-		Assert.Same(particle.animTex[2], particle.GetComponent<GUITexture>().texture);
+		Assert.Equal(new Rect(-200, -100, 40, 20), popup.pixelInset);
+		UnityPlayer.Wait(0.2f);
+		Assert.True(popup.GetComponent<GUITextureAnim>().animationComplete);
+		Assert.Equal(new Rect(-200, -100, 400, 200), popup.pixelInset);
+	}
+
+	[Fact]
+	public void GUIParticleStepsOnceThroughAWinScreenParticlesFramesAndStopsOnTheLast()
+	{
+		Win();
+		TestGame.Until(() => GameObject.Find("objectiveParticle") != null);
+		UnityPlayer.Frame();
+		Assert.Contains("objectiveParticle: texture objectiveParticle2", UnityPlayer.Look());
+		UnityPlayer.Wait(0.5f);
+		Assert.Contains("objectiveParticle: texture objectiveParticle4", UnityPlayer.Look());
+		Assert.Contains("congratsParticle1: texture congratsParticle14", UnityPlayer.Look());
+	}
+
+	[Fact]
+	public void TheHuntsSpiderClimbsItsThreadAndLetsItselfDownAgain()
+	{
+		Hunt();
+		Transform spider = GameObject.Find("Spider").transform;
+		float top = spider.position.y;
+		float bottom = spider.position.y;
+		for (int i = 0; i < 150; i++)
+		{
+			UnityPlayer.Frame();
+			top = Math.Max(top, spider.position.y);
+			bottom = Math.Min(bottom, spider.position.y);
+		}
+		Assert.InRange(top, 2f, 2.05f);
+		Assert.InRange(bottom, 0.95f, 1f);
+	}
+
+	// The arrow a shot leaves goes after 150 steps (3 s); in a deer it waits while the deer is dead.
+	[Fact]
+	public void AShotLeavesItsArrowInWhatItHitUntilTheArrowGoes()
+	{
+		Hunt();
+		TestGame.Shoot("finalTerrain");
+		Assert.NotNull(GameObject.Find("finalTerrain/Arrow(Clone)"));
+		TestGame.Shoot("Deer2");
+		UnityPlayer.Wait(3);
+		Assert.Null(GameObject.Find("finalTerrain/Arrow(Clone)"));
+		Assert.NotNull(GameObject.Find("Deer2/Arrow(Clone)"));
+		Assert.True(GameObject.Find("Deer2").GetComponent<DeerAIScript>().arrowStuck);
 	}
 }

@@ -1,5 +1,6 @@
 // Builds the "Hunt" scene: its objects with the real scripts, and the fields that link them.
 using System;
+using System.Reflection;
 using UnityEngine;
 
 public static class HuntScene
@@ -172,7 +173,9 @@ public static class HuntScene
 		encouragement.okayButton = Button("Okay", encouragementScreen);
 		encouragementScreen.AddComponent<EncouragementScreenTextScript>().EncouragementText = Part<GUIText>("EncouragementText", encouragementScreen);
 		Part<EncouragementTopBarScript>("TopBar", encouragementScreen);
-		Part<EncouragementScreenRandom>("Background", encouragementScreen).screens = new Texture[] { Tex("background1"), Tex("background2"), Tex("background3") };
+		GUITexture background = Part<GUITexture>("Background", encouragementScreen);
+		background.gameObject.AddComponent<EncouragementScreenRandom>().screens = new Texture[] { Tex("background1"), Tex("background2"), Tex("background3") };
+		background.gameObject.AddComponent<FullScreen>().backend_texture = background;
 		XPLevelManager xp = encouragementScreen.AddComponent<XPLevelManager>();
 		xp.PlayerBatch = Part<tk2dSprite>("PlayerBatch", encouragementScreen).gameObject;
 		xp.Levelcount = Part<tk2dTextMesh>("Levelcount", encouragementScreen).gameObject;
@@ -187,6 +190,13 @@ public static class HuntScene
 		win.shareButton = Button("Share", levelUpScreen);
 		win.Share_Button = win.shareButton.gameObject;
 		win.ObucksPrompt = SceneParts.Child("ObucksPrompt", levelUpScreen);
+		// The reward popup grows in from nothing to its size when it opens.
+		GUITexture popup = win.ObucksPrompt.AddComponent<GUITexture>();
+		popup.texture = Tex("ObucksPrompt");
+		popup.pixelInset = new Rect(-200, -100, 400, 200);
+		GUITextureAnim grow = win.ObucksPrompt.AddComponent<GUITextureAnim>();
+		grow.widthSpeed = 40;
+		grow.heightSpeed = 20;
 		win.ObucksPrompptToatalReward = Part<GUIText>("ObucksPromptTotal", win.ObucksPrompt);
 		win.obucksPromptClose = Button("ObucksPromptClose", win.ObucksPrompt);
 		LevelFailed failed = levelFailedScreen.AddComponent<LevelFailed>();
@@ -200,6 +210,14 @@ public static class HuntScene
 		failed.Skip_Button = failed.SkipHuntButton.gameObject;
 		failed.SkipHuntPrice = Part<GUIText>("SkipHuntPrice", levelFailedScreen);
 		failed.SkipHunt_Price = failed.SkipHuntPrice.gameObject;
+		// The particles of both result screens, each stepping through its frames while the screen shows it.
+		foreach (MonoBehaviour screen in new MonoBehaviour[] { win, failed })
+		{
+			foreach (FieldInfo field in screen.GetType().GetFields())
+			{
+				if (field.Name.Contains("Particle")) field.SetValue(screen, Particle(field.Name, screen.gameObject));
+			}
+		}
 		gameEndScreen.AddComponent<GameEndscript>().MainBg = Button("MainBg", gameEndScreen);
 		tutorialCompleteScreen.AddComponent<TutorialComplete>().NextButton = Button("Next", tutorialCompleteScreen);
 		GameObject server = new GameObject("LevelEndPosters");
@@ -249,6 +267,15 @@ public static class HuntScene
 		shop.NoObuckPrompt = SceneParts.Child("NoObuckPrompt", inGamePurchaseScreen);
 		SceneParts.Button("closeOBuckPromptButton", shop.NoObuckPrompt, 0);
 		SceneParts.Button("goToProShopButton", shop.NoObuckPrompt, 0);
+
+		// The bow's arrow (the kit's projectile, not itself in play): a shot leaves a copy stuck in what it hit (StuckedArrowScript).
+		GameObject arrow = Part<StuckedArrowScript>("Arrow", null).gameObject;
+		arrow.SetActive(false);
+		player.GetComponent<GunHanddle>().Guns[0].Projectile = arrow;
+		// A spider that climbs its thread up to endPosition and lets itself down again.
+		SpiderScript spider = Part<SpiderScript>("Spider", null);
+		spider.transform.position = new Vector3(2, 1, 6);
+		spider.endPosition = new Vector3(2, 2, 6);
 	}
 
 	// A new object with a T (under parent if one is given).
@@ -259,12 +286,24 @@ public static class HuntScene
 		return typeof(T) == typeof(Transform) ? (T)(Component)g.transform : g.AddComponent<T>();
 	}
 
-	// A GUITexture button showing its name.
+	// A GUITexture button showing its name, and its tap texture while it is pressed (MouseDown).
 	static GUITexture Button(string name, GameObject parent)
 	{
 		GUITexture b = Part<GUITexture>(name, parent);
 		b.texture = Tex(name);
+		MouseDown press = b.gameObject.AddComponent<MouseDown>();
+		press.originalTexture = b.texture;
+		press.tapTexture = Tex(name + "Tap");
 		return b;
+	}
+
+	// A result screen's particle: a few frames shown one after another (GUIParticle).
+	static GameObject Particle(string name, GameObject screen)
+	{
+		GUIParticle particle = Part<GUITexture>(name, screen).gameObject.AddComponent<GUIParticle>();
+		particle.animTex = new Texture2D[] { Tex(name + "1"), Tex(name + "2"), Tex(name + "3"), Tex(name + "4") };
+		particle.frameTime = 0.1f;
+		return particle.gameObject;
 	}
 
 	static Texture2D Tex(string name)

@@ -33,11 +33,18 @@ public class GunHanddle : MonoBehaviour
 		CurrentGun.Zooming = !CurrentGun.Zooming;
 	}
 
-	// The arrow hits the aimed object if it is still there and shown: its scripts get OnHit (none need to have it).
+	// The arrow hits the aimed object if it is still there and shown: a copy of the gun's projectile (if it has one) is left
+	// stuck in it, and its scripts get OnHit (none need to have it).
 	public void Shoot()
 	{
 		if (aimedAt != null && aimedAt.activeInHierarchy)
 		{
+			if (CurrentGun.Projectile != null)
+			{
+				GameObject stuck = (GameObject)Instantiate(CurrentGun.Projectile, aimedAt.transform.position, aimedAt.transform.rotation);
+				stuck.transform.parent = aimedAt.transform;
+				stuck.SetActive(true);
+			}
 			aimedAt.SendMessage("OnHit", SendMessageOptions.DontRequireReceiver);
 		}
 	}
