@@ -1,5 +1,6 @@
 // Builds the "Hunt" scene: its objects with the real scripts, and the fields that link them.
 using System;
+using System.Reflection;
 using UnityEngine;
 
 public static class HuntScene
@@ -85,6 +86,7 @@ public static class HuntScene
 		control.CornNumber = Part<TextMesh>("CornNumber", touch).gameObject;
 		control.jumButtonEasy = Part<EasyButton>("jumpButton", touch);
 		control.jumpButton = control.jumButtonEasy.gameObject;
+		control.skipTutorialButton = Part<EasyButton>("SkipTutorialButton", touch);
 		control.ArrowCounter = Part<TextMesh>("ArrowCounter", touch).gameObject;
 		control.ArrowCounterBG = Part<tk2dSprite>("ArrowCounterBG", touch).gameObject;
 		control.ArrowIcon = Part<tk2dSprite>("ArrowIcon", touch).gameObject;
@@ -94,6 +96,16 @@ public static class HuntScene
 		control.aimSpeedMultiplier = aimSpeed.gameObject;
 		control.aimJoystick = joystickRight;
 		joystickRight.AddComponent<EasyJoystick>().speed = new Vector2(13f, 13f);
+		// The joysticks drive the player (EasyTouch's direct mode): the left one walks it, the right one turns it and tilts its view.
+		EasyJoystick walk = joystickLeft.AddComponent<EasyJoystick>();
+		walk.speed = new Vector2(5f, 5f);
+		walk.XAxisTransform = player.transform;
+		walk.YAxisTransform = player.transform;
+		EasyJoystick turn = joystickRight.GetComponent<EasyJoystick>();
+		turn.XAxisTransform = player.transform;
+		turn.XTI = EasyJoystick.PropertiesInfluenced.Rotate;
+		turn.YAxisTransform = playerCamera.transform;
+		turn.YTI = EasyJoystick.PropertiesInfluenced.Rotate;
 		control.OpticsButton = Part<EasyButton>("OpticsButton", null);
 		control.ZoominButton = Part<EasyButton>("ZoominButton", null);
 		control.ZoomoutButton = Part<EasyButton>("ZoomoutButton", null);
@@ -161,7 +173,9 @@ public static class HuntScene
 		encouragement.okayButton = Button("Okay", encouragementScreen);
 		encouragementScreen.AddComponent<EncouragementScreenTextScript>().EncouragementText = Part<GUIText>("EncouragementText", encouragementScreen);
 		Part<EncouragementTopBarScript>("TopBar", encouragementScreen);
-		Part<EncouragementScreenRandom>("Background", encouragementScreen).screens = new Texture[] { Tex("background1"), Tex("background2"), Tex("background3") };
+		GUITexture background = Part<GUITexture>("Background", encouragementScreen);
+		background.gameObject.AddComponent<EncouragementScreenRandom>().screens = new Texture[] { Tex("background1"), Tex("background2"), Tex("background3") };
+		background.gameObject.AddComponent<FullScreen>().backend_texture = background;
 		XPLevelManager xp = encouragementScreen.AddComponent<XPLevelManager>();
 		xp.PlayerBatch = Part<tk2dSprite>("PlayerBatch", encouragementScreen).gameObject;
 		xp.Levelcount = Part<tk2dTextMesh>("Levelcount", encouragementScreen).gameObject;
@@ -176,6 +190,13 @@ public static class HuntScene
 		win.shareButton = Button("Share", levelUpScreen);
 		win.Share_Button = win.shareButton.gameObject;
 		win.ObucksPrompt = SceneParts.Child("ObucksPrompt", levelUpScreen);
+		// The reward popup grows in from nothing to its size when it opens.
+		GUITexture popup = win.ObucksPrompt.AddComponent<GUITexture>();
+		popup.texture = Tex("ObucksPrompt");
+		popup.pixelInset = new Rect(-200, -100, 400, 200);
+		GUITextureAnim grow = win.ObucksPrompt.AddComponent<GUITextureAnim>();
+		grow.widthSpeed = 40;
+		grow.heightSpeed = 20;
 		win.ObucksPrompptToatalReward = Part<GUIText>("ObucksPromptTotal", win.ObucksPrompt);
 		win.obucksPromptClose = Button("ObucksPromptClose", win.ObucksPrompt);
 		LevelFailed failed = levelFailedScreen.AddComponent<LevelFailed>();
@@ -189,6 +210,14 @@ public static class HuntScene
 		failed.Skip_Button = failed.SkipHuntButton.gameObject;
 		failed.SkipHuntPrice = Part<GUIText>("SkipHuntPrice", levelFailedScreen);
 		failed.SkipHunt_Price = failed.SkipHuntPrice.gameObject;
+		// The particles of both result screens, each stepping through its frames while the screen shows it.
+		foreach (MonoBehaviour screen in new MonoBehaviour[] { win, failed })
+		{
+			foreach (FieldInfo field in screen.GetType().GetFields())
+			{
+				if (field.Name.Contains("Particle")) field.SetValue(screen, Particle(field.Name, screen.gameObject));
+			}
+		}
 		gameEndScreen.AddComponent<GameEndscript>().MainBg = Button("MainBg", gameEndScreen);
 		tutorialCompleteScreen.AddComponent<TutorialComplete>().NextButton = Button("Next", tutorialCompleteScreen);
 		GameObject server = new GameObject("LevelEndPosters");
@@ -198,9 +227,14 @@ public static class HuntScene
 		// The tutorial overlays of hunts 1 (six steps and the pause hint) and 3 (the bait hint).
 		GameObject tutorialCamera = SceneParts.Child("TutorialCamera", null);
 		gameManager.TutorialCamera = tutorialCamera;
+		gameManager.SkipTutorilaButton = control.skipTutorialButton.gameObject;
 		TutorialScript steps = tutorialCamera.AddComponent<TutorialScript>();
 		steps.Tutorials = new GameObject[6];
 		for (int i = 0; i < 6; i++) steps.Tutorials[i] = Part<tk2dSprite>("Tutorial" + (i + 1), tutorialCamera).gameObject;
+		// The thermal, infrared and zoom steps say what to tap in a text mesh, which the step rewrites once the view is on.
+		Part<tk2dTextMesh>("Tutorial3Text", steps.Tutorials[2]).text = "Tap on this icon to enable thermal camera";
+		Part<tk2dTextMesh>("Tutorial4Text", steps.Tutorials[3]).text = "Tap on this icon to enable infrared camera";
+		Part<tk2dTextMesh>("Tutorial5Text", steps.Tutorials[4]).text = "Tap on this icon to Zoom in";
 		steps.LeftJoystick = joystickLeft;
 		steps.RightJoystick = joystickRight;
 		steps.Player = player;
@@ -233,6 +267,15 @@ public static class HuntScene
 		shop.NoObuckPrompt = SceneParts.Child("NoObuckPrompt", inGamePurchaseScreen);
 		SceneParts.Button("closeOBuckPromptButton", shop.NoObuckPrompt, 0);
 		SceneParts.Button("goToProShopButton", shop.NoObuckPrompt, 0);
+
+		// The bow's arrow (the kit's projectile, not itself in play): a shot leaves a copy stuck in what it hit (StuckedArrowScript).
+		GameObject arrow = Part<StuckedArrowScript>("Arrow", null).gameObject;
+		arrow.SetActive(false);
+		player.GetComponent<GunHanddle>().Guns[0].Projectile = arrow;
+		// A spider that climbs its thread up to endPosition and lets itself down again.
+		SpiderScript spider = Part<SpiderScript>("Spider", null);
+		spider.transform.position = new Vector3(2, 1, 6);
+		spider.endPosition = new Vector3(2, 2, 6);
 	}
 
 	// A new object with a T (under parent if one is given).
@@ -243,12 +286,24 @@ public static class HuntScene
 		return typeof(T) == typeof(Transform) ? (T)(Component)g.transform : g.AddComponent<T>();
 	}
 
-	// A GUITexture button showing its name.
+	// A GUITexture button showing its name, and its tap texture while it is pressed (MouseDown).
 	static GUITexture Button(string name, GameObject parent)
 	{
 		GUITexture b = Part<GUITexture>(name, parent);
 		b.texture = Tex(name);
+		MouseDown press = b.gameObject.AddComponent<MouseDown>();
+		press.originalTexture = b.texture;
+		press.tapTexture = Tex(name + "Tap");
 		return b;
+	}
+
+	// A result screen's particle: a few frames shown one after another (GUIParticle).
+	static GameObject Particle(string name, GameObject screen)
+	{
+		GUIParticle particle = Part<GUITexture>(name, screen).gameObject.AddComponent<GUIParticle>();
+		particle.animTex = new Texture2D[] { Tex(name + "1"), Tex(name + "2"), Tex(name + "3"), Tex(name + "4") };
+		particle.frameTime = 0.1f;
+		return particle.gameObject;
 	}
 
 	static Texture2D Tex(string name)
