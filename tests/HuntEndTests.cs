@@ -212,8 +212,8 @@ public class HuntEndTests
 	public void WinningHunt30OpensTheEndScreenThenTheGamesPageAndTheMenu()
 	{
 		Hunt(30);
-		Kill("Deer1");
-		Kill("Deer3");
+		Kill("Deer1Heart");   // hunt 30 is for heart shots
+		Kill("Deer3Heart");
 		Assert.Contains("MainBg: texture MainBg", UnityPlayer.Look());   // at once, without the encouragement
 		Assert.Null(GameObject.Find("Okay"));
 		UnityPlayer.Tap("MainBg");

@@ -75,6 +75,26 @@ public class HuntTests
 		Assert.DoesNotContain("KillPopup: sprite 5", UnityPlayer.Look());
 	}
 
+	// Any zone kills; the kill counts only when its zone meets the hunt's kill type (hunt 21 heart, 11 lung-or-heart,
+	// 2 any), never in the neck; a heart or lung kill adds its bonus. A hit on the deer itself is a body hit.
+	[Theory]
+	[InlineData(21, "Deer2Body", 0, 0, 0, false)]
+	[InlineData(21, "Deer2Heart", 1, 50, 0, false)]
+	[InlineData(11, "Deer2Lung", 1, 0, 25, false)]
+	[InlineData(2, "Deer2Neck", 0, 0, 0, true)]
+	[InlineData(2, "Deer2", 1, 0, 0, false)]
+	public void AnyHitZoneKillsButOnlyTheHuntsKillTypeCounts(int hunt, string aim, int kills, int heart, int lung, bool neck)
+	{
+		Hunt(hunt, 5);
+		Shoot(aim);
+		Assert.True(GameObject.Find("Deer2").GetComponent<DeerAIScript>().isDead);
+		Assert.Equal(kills, GameManager.deerKilled);
+		Assert.Equal(kills == 1, EncouragementScreenScript.isLevelUp);
+		Assert.Equal(heart, MissionControl.heartShotVal);
+		Assert.Equal(lung, MissionControl.lungShotVal);
+		Assert.Equal(neck, MissionControl.neckHit);
+	}
+
 	[Theory]
 	[InlineData(1)]
 	[InlineData(9)]

@@ -33,6 +33,11 @@ public static class HuntScene
 			GUITexture icon = Part<GUITexture>("Deer" + n + "Icon", deer);
 			icon.tag = "mapIcon";
 			icon.texture = Tex("mapIcon");
+			// Its hit zones, aimed at by name (e.g. Deer2Heart).
+			foreach (string zone in new string[] { "Heart", "Lung", "Neck", "Body" })
+			{
+				Part<DeerHitZone>("Deer" + n + zone, deer).zone = zone.ToLower();
+			}
 		}
 
 		// The screens GameManager switches between.
