@@ -140,6 +140,19 @@ public class HuntEndTests
 		Assert.Equal("ProShop", LoadingScene.levelName);
 	}
 
+	// The win message follows the cash hunt's own time: 11 s of cash hunt 2's 4:00 used is "more than 10 seconds"
+	// (progression hunt 3 has 3:00).
+	[Fact]
+	public void ACashHuntsWinMessageFollowsItsOwnTime()
+	{
+		Hunt(3, 2, 2);
+		UnityPlayer.Wait(11);
+		TestGame.Shoot("Deer1");
+		TestGame.Shoot("Deer3");
+		UnityPlayer.Wait(3);
+		Assert.Contains(Shown("EncouragementText"), new string[] { Storage.huntWinStrings[3], Storage.huntWinStrings[4] });
+	}
+
 	// A progression win adds its XP; one level per call, whatever the XP, with the gold and cash of the new level's band.
 	[Theory]
 	[InlineData(1, 10, 200)]
