@@ -8,13 +8,20 @@ public class OpticsScript : MonoBehaviour {
 
 	public static bool OpticsPressed;
 	
-	//the binocular magnification chosen: zoomed in or out (the view itself is the renderer's)
+	//the binocular magnification chosen: zoomed in or out
 	public static bool zoomin;
 	public static bool zoomout;
+	
+	//zoomed in, the camera's field of view narrows to zoominFieldOfView, zoomSpeed degrees a second;
+	//zoomed out, it widens back to the view it had at the start
+	public float zoominFieldOfView = 20;
+	public float zoomSpeed = 40;
+	private float fieldOfView;
 	
 	// Static values keep what they held in the last hunt, so each hunt starts with the
 	// binoculars down.
 	void Start () {
+		fieldOfView = camera.fieldOfView;
 		OpticsPressed = false;
 		zoomin = false;
 		zoomout = false;
@@ -22,7 +29,8 @@ public class OpticsScript : MonoBehaviour {
 	}
 	
 	void Update () {
-		// Each tap raises or lowers the binoculars. Lowering them drops the zoom choice.
+		// Each tap raises or lowers the binoculars. Lowering them drops the zoom choice and
+		// restores the field of view.
 		if (OpticsPressed)
 		{
 			OpticsPressed = false;
@@ -31,7 +39,17 @@ public class OpticsScript : MonoBehaviour {
 			{
 				zoomin = false;
 				zoomout = false;
+				camera.fieldOfView = fieldOfView;
 			}
+		}
+		// The field of view moves one step a frame toward the chosen zoom.
+		if (zoomin)
+		{
+			camera.fieldOfView = Mathf.Clamp(camera.fieldOfView - zoomSpeed * Time.deltaTime, zoominFieldOfView, fieldOfView);
+		}
+		if (zoomout)
+		{
+			camera.fieldOfView = Mathf.Clamp(camera.fieldOfView + zoomSpeed * Time.deltaTime, zoominFieldOfView, fieldOfView);
 		}
 	}
 }

@@ -171,6 +171,29 @@ public class HuntTests
 		Assert.Equal(new Vector2(26, 26), GameObject.Find("joystickRight").GetComponent<EasyJoystick>().speed);
 	}
 
+	// The binocular camera's field of view narrows to 20 while zoomed in, widens back while zoomed out; lowering restores it.
+	[Fact]
+	public void BinocularZoomChangesTheFieldOfViewAndLoweringRestoresIt()
+	{
+		Hunt(1, 5);
+		Camera binoculars = GameObject.Find("FPSCamera").camera;
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("ZoominButton");
+		UnityPlayer.Wait(0.5f);
+		Assert.InRange(binoculars.fieldOfView, 21, 59);
+		UnityPlayer.Wait(1);
+		Assert.Equal(20, binoculars.fieldOfView);
+		UnityPlayer.Tap("ZoomoutButton");
+		UnityPlayer.Wait(0.5f);
+		Assert.InRange(binoculars.fieldOfView, 21, 59);
+		UnityPlayer.Tap("ZoominButton");
+		UnityPlayer.Wait(1);
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.Equal(60, binoculars.fieldOfView);
+	}
+
 	[Fact]
 	public void InfraredSpendsItsBatteryAndThermalWithoutOneOpensTheShop()
 	{

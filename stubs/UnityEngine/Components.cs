@@ -154,6 +154,9 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
+		// The vertical view angle in degrees, Unity's default 60; nothing is drawn with it.
+		public float fieldOfView { get; set; } = 60f;
+
 		// No projection: the ray starts at the camera and looks forward; what it hits is what the tap names.
 		public Ray ScreenPointToRay(Vector3 position) { return new Ray(transform.position, transform.forward); }
 	}
