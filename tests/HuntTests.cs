@@ -75,6 +75,26 @@ public class HuntTests
 		Assert.DoesNotContain("KillPopup: sprite 5", UnityPlayer.Look());
 	}
 
+	// Any zone kills; the kill counts only when its zone meets the hunt's kill type (hunt 21 heart, 11 lung-or-heart,
+	// 2 any), never in the neck; a heart or lung kill adds its bonus. A hit on the deer itself is a body hit.
+	[Theory]
+	[InlineData(21, "Deer2Body", 0, 0, 0, false)]
+	[InlineData(21, "Deer2Heart", 1, 50, 0, false)]
+	[InlineData(11, "Deer2Lung", 1, 0, 25, false)]
+	[InlineData(2, "Deer2Neck", 0, 0, 0, true)]
+	[InlineData(2, "Deer2", 1, 0, 0, false)]
+	public void AnyHitZoneKillsButOnlyTheHuntsKillTypeCounts(int hunt, string aim, int kills, int heart, int lung, bool neck)
+	{
+		Hunt(hunt, 5);
+		Shoot(aim);
+		Assert.True(GameObject.Find("Deer2").GetComponent<DeerAIScript>().isDead);
+		Assert.Equal(kills, GameManager.deerKilled);
+		Assert.Equal(kills == 1, EncouragementScreenScript.isLevelUp);
+		Assert.Equal(heart, MissionControl.heartShotVal);
+		Assert.Equal(lung, MissionControl.lungShotVal);
+		Assert.Equal(neck, MissionControl.neckHit);
+	}
+
 	[Theory]
 	[InlineData(1)]
 	[InlineData(9)]
@@ -149,6 +169,29 @@ public class HuntTests
 		UnityPlayer.Wait(0.2f);
 		Assert.Contains("aimSpeedMultiplier: sprite 11", UnityPlayer.Look());
 		Assert.Equal(new Vector2(26, 26), GameObject.Find("joystickRight").GetComponent<EasyJoystick>().speed);
+	}
+
+	// The binocular camera's field of view narrows to 20 while zoomed in, widens back while zoomed out; lowering restores it.
+	[Fact]
+	public void BinocularZoomChangesTheFieldOfViewAndLoweringRestoresIt()
+	{
+		Hunt(1, 5);
+		Camera binoculars = GameObject.Find("FPSCamera").camera;
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("ZoominButton");
+		UnityPlayer.Wait(0.5f);
+		Assert.InRange(binoculars.fieldOfView, 21, 59);
+		UnityPlayer.Wait(1);
+		Assert.Equal(20, binoculars.fieldOfView);
+		UnityPlayer.Tap("ZoomoutButton");
+		UnityPlayer.Wait(0.5f);
+		Assert.InRange(binoculars.fieldOfView, 21, 59);
+		UnityPlayer.Tap("ZoominButton");
+		UnityPlayer.Wait(1);
+		UnityPlayer.Tap("OpticsButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.Equal(60, binoculars.fieldOfView);
 	}
 
 	[Fact]
