@@ -213,7 +213,7 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 
 		// Expects a time limit of one minute digit, a separator, then two second digits, e.g.
 		// "3:45" gives 225 seconds; a longer minute field or a non-digit throws.
-		string rawString=huntTimeLimit();
+		string rawString=MissionControl.HuntTimeLimit();
 		int minutes=int.Parse(rawString.Substring(0,1));
 		int seconds=int.Parse (rawString.Substring(2,2));
 
@@ -229,7 +229,7 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 	}
 
 	int getTimeRemaining(){
-		string rawString=huntTimeLimit();
+		string rawString=MissionControl.HuntTimeLimit();
 		int minutes=int.Parse(rawString.Substring(0,1));
 		int seconds=int.Parse (rawString.Substring(2,2));
 		
@@ -238,17 +238,6 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 		int timeTaken=totalElapsedTime -MissionControl.currentTime;
 
 		return timeTaken;
-	}
-
-	// The time limit of the hunt type being played, from its own hunt list.
-	string huntTimeLimit(){
-		if(MissionManager.Hunt_type==2){
-			return HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number-1].Trim();
-		}
-		if(MissionManager.Hunt_type==3){
-			return HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number-1].Trim();
-		}
-		return ProgressionHuntManager.LevelTimeLimit [ProShopManager.ProgressionHuntNumber-1].Trim();
 	}
 
 	/// <summary>

@@ -128,7 +128,7 @@ public class LevelFailed : MonoBehaviour
 		xpToNextLevel.text = (XPLevelManager.maxXp - XPLevelManager.curXp).ToString();
 		// This must run before GetRemainingTime on the next line, because that method parses
 		// allowedTime.text.
-		allowedTime.text = (MissionManager.Hunt_type == 2 ? HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1] : MissionManager.Hunt_type == 3 ? HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1] : ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1]).Trim();
+		allowedTime.text = MissionControl.HuntTimeLimit();
 		timeUsed.text = GetRemainingTime();
 		deerPresent.text = GameManager.numDeersPresent + string.Empty;
 		validKills.text = GameManager.deerKilled + string.Empty;

@@ -156,7 +156,7 @@ public class LevelWin : MonoBehaviour
 
             xpToNextLevel.text = xp_difference.ToString();
         }
-        allowedTime.text = (MissionManager.Hunt_type == 2 ? HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1] : MissionManager.Hunt_type == 3 ? HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1] : ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1]).Trim();
+        allowedTime.text = MissionControl.HuntTimeLimit();
         if (MissionManager.Hunt_type == 1 || MissionManager.Hunt_type == 2)
         {
             timeBonusVal.text = GetTimeBonus();

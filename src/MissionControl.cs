@@ -375,4 +375,17 @@ public class MissionControl : MonoBehaviour {
 		string niceTime = string.Format("{0:00}:{1:00}", minutes, seconds);
 		return niceTime;
 	}
+	
+	//the time limit of the hunt type being played, from its own hunt list (read by the end screens)
+	public static string HuntTimeLimit() {
+		if (MissionManager.Hunt_type == 2)
+		{
+			return HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1].Trim();
+		}
+		if (MissionManager.Hunt_type == 3)
+		{
+			return HuntListStringCSV.InvitationalHuntTime[ProShopManager.Invitational_Hunt_Number - 1].Trim();
+		}
+		return ProgressionHuntManager.LevelTimeLimit[ProShopManager.ProgressionHuntNumber - 1].Trim();
+	}
 }
