@@ -53,7 +53,7 @@ public static class Program
 	}
 
 	// Holds the joystick of that name at axes X Y for SECONDS of game time, then lets it go (a finger on EasyTouch's joystick).
-	static bool Push(string args)
+	public static bool Push(string args)
 	{
 		string[] parts = args.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		GameObject stick = parts.Length == 4 ? GameObject.Find(parts[0]) : null;

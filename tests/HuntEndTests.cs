@@ -280,11 +280,11 @@ public class HuntEndTests
 		ProShopManager.thermalBatteryCount = ProShopManager.infraredBatteryCount = 1;
 		UnityPlayer.Tap("Hunt");
 		UnityPlayer.Wait(0.1f);
-		TestGame.Push("joystickRight", 1, 0, 1);
+		Assert.True(Program.Push("joystickRight 1 0 1"));
 		Assert.Contains("Tutorial1: sprite 0", UnityPlayer.Look());
-		TestGame.Push("joystickLeft", 0, 1, 1);
+		Assert.True(Program.Push("joystickLeft 0 1 1"));
 		Assert.Contains("Tutorial2: sprite 0", UnityPlayer.Look());
-		TestGame.Push("joystickRight", 1, 0, 1);
+		Assert.True(Program.Push("joystickRight 1 0 1"));
 		string[] steps = { "Tutorial3Text: Tap on this icon to enable thermal camera", "thermalButton",
 			"Tutorial3Text: Tap on this icon to disable thermal camera", "thermalButton",
 			"Tutorial4Text: Tap on this icon to enable infrared camera", "infraredButton",

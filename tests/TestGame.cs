@@ -30,15 +30,6 @@ public static class TestGame
 		for (int i = 0; i < 20000 && !done(); i++) UnityPlayer.Frame();
 	}
 
-	/// <summary>Holds the joystick of that name at axes x, y for that many seconds, then lets it go (the host's push).</summary>
-	public static void Push(string joystick, float x, float y, float seconds)
-	{
-		EasyJoystick stick = GameObject.Find(joystick).GetComponent<EasyJoystick>();
-		stick.JoystickAxis = new Vector2(x, y);
-		UnityPlayer.Wait(seconds);
-		stick.JoystickAxis = new Vector2(0, 0);
-	}
-
 	/// <summary>Aims at the deer, raises the bow and shoots, as a player taps them.</summary>
 	public static void Shoot(string deer)
 	{
