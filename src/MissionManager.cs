@@ -184,6 +184,7 @@ public class MissionManager : MonoBehaviour
 				
 				recomendedGearInfrared.SetActive(false);
 				infraredAlert.SetActive(false);
+				canClickInfrared = false;
 			}
             
 
@@ -209,6 +210,7 @@ public class MissionManager : MonoBehaviour
 			{
 				recomendedGearThermal.SetActive(false);
 				thermalAlert.SetActive(false);
+				canClickThermal = false;
 			}
 
 

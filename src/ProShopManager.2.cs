@@ -307,11 +307,11 @@ public partial class ProShopManager : MonoBehaviour
 			total_interval_store = double.Parse("0");
 		}
 		
-		// DateTime.FromBinary(0) gives a time whose Second is 0, so when no previous time was
-		// saved the energy refill below is skipped.
+		// When no previous time was saved, binary_prevtime is 0 and the energy refill below is
+		// skipped.
 		prevTime = DateTime.FromBinary(binary_prevtime);
 		
-		if (prevTime.Second > 0)
+		if (binary_prevtime != 0)
 		{
 			// Energy refills one unit per full 30 minutes since the saved time, capped at 10. For
 			// example, 95 minutes gives 95 / 30 = 3 units, so a level of 8 becomes 11 and is then
@@ -330,7 +330,11 @@ public partial class ProShopManager : MonoBehaviour
 		}
 		
 		
-		PlayerPrefs.SetInt("BowHunter_AreaUnlocked", 1);
+		// The first shop visit saves area 1 as unlocked; a saved value is kept.
+		if (!PlayerPrefs.HasKey("BowHunter_AreaUnlocked"))
+		{
+			PlayerPrefs.SetInt("BowHunter_AreaUnlocked", 1);
+		}
 
 		gender = BowHunterMemory.GetPlayerGender();
 		

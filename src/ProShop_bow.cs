@@ -74,6 +74,9 @@ public bool downSwipe;
         if (Input.GetMouseButtonDown(0))
         {
             tapped = true;
+            // A press before the zoom (the double tap itself) is the start of the swipe that its
+            // release ends once zoomed in.
+            firstPressPos = new Vector2(Input.mousePosition.x,Input.mousePosition.y);
 
             time1 = timer;
 
@@ -547,11 +550,13 @@ public bool downSwipe;
 		{
 			leftSwipe = true;
 			rightSwipe = false;
+			i = 0;
 		}
 		if (currentSwipe.x > 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
 		{
 			rightSwipe = true;
 			leftSwipe = false;
+			j = 0;
 		}
 		
 		// An upward drag sets downSwipe and a downward drag sets upSwipe, so the flag names run
@@ -559,10 +564,12 @@ public bool downSwipe;
 		if (currentSwipe.y > 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 		{upSwipe = false;
 				downSwipe= true;
+				l = 0;
 		}
 		if (currentSwipe.y < 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 		{upSwipe = true;
 				downSwipe= false;
+				k = 0;
 		}
 		
 		

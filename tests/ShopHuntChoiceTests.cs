@@ -127,6 +127,32 @@ public class ShopHuntChoiceTests
 		Assert.True(Shows("BowTitle: Billy Do It") && Shows("BowPriceCash: 100"));
 	}
 
+	[Fact]
+	public void ASecondUnlockedAreaStaysOpen()
+	{
+		Player(4, 1);
+		PlayerPrefs.SetInt("BowHunter_AreaUnlocked", 2);
+		Shop();
+		Tap("HuntButton"); Tap("Pacific"); Tap("HuntButton");
+		Assert.True(ProShopManager.isLevelSelection);
+		Assert.Equal(2, PlayerPrefs.GetInt("BowHunter_AreaUnlocked"));
+	}
+
+	[Theory]
+	[InlineData(3)]    // a dusk hunt without infrared batteries
+	[InlineData(11)]   // a lung-or-heart hunt without thermal batteries
+	public void BatteriesTheNextHuntDoesNotRecommendAreNotAskedFor(int phn)
+	{
+		Player(phn, 4);
+		BowHunterMemory.SetInfraredEquipped(0); BowHunterMemory.SetThermalEquipped(0);
+		LevelPage();
+		Assert.True(Shows("NotRecomendedGearPrompt: sprite 0"));
+		BowHunterMemory.SetProgressionHuntNumber(4);   // back on the hunt page at day hunt 4, any kill
+		ProShopManager.fromLevelCompleteScreen = true;
+		UnityPlayer.LoadLevel("ProShop"); UnityPlayer.Wait(0.2f);
+		Assert.False(Shows("NotRecomendedGearPrompt: sprite 0"));
+	}
+
 	[Theory]
 	[InlineData(1, 1, false)]   // hunt 1 recommends bow 1 and arrow 1
 	[InlineData(4, 1, true)]
