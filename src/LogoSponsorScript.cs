@@ -401,10 +401,14 @@ public class LogoSponsorScript : MonoBehaviour {
 			{
 				get_data = result.Text;
 			}
-			var dict = Json.Deserialize(get_data) as IDictionary;
-			fbname = dict["id"].ToString();
-			fbemail = dict["email"].ToString();
-			Debug.Log("Json"+get_data.ToString());
+			// An error answer holds no user details, and a user who withholds the email has none in the answer.
+			var dict = result.Error == null ? Json.Deserialize(get_data) as IDictionary : null;
+			if(dict != null)
+			{
+				fbname = Convert.ToString(dict["id"]);
+				fbemail = Convert.ToString(dict["email"]);
+			}
+			Debug.Log("Json"+get_data);
 		}
 		isUserCallBack = true;
 	}
@@ -498,11 +502,11 @@ public class LogoSponsorScript : MonoBehaviour {
 		{
 			genderVal = "male";
 		}
-		else
+		else if(Gender == 2)
 		{
 			genderVal = "female";
 		}
-		PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={“data”:[{“name”:”"+InputTextBox.GetComponent<tk2dTextMesh>().text+"”,”email”:”"+fbemail+"”,”gender”:”"+genderVal+"”,”socialType”:”facebook”,”socialId”:”"+FB.UserId+"”,”apikey”:”YOUR_API_KEY”}]}";
+		PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={\"data\":[{\"name\":\""+InputTextBox.GetComponent<tk2dTextMesh>().text+"\",\"email\":\""+fbemail+"\",\"gender\":\""+genderVal+"\",\"socialType\":\"facebook\",\"socialId\":\""+FB.UserId+"\",\"apikey\":\"YOUR_API_KEY\"}]}";
 		PlayerCreate.createPlayer = true;
 		PlayerCreate.loggingIn = true;
 	}
@@ -511,7 +515,7 @@ public class LogoSponsorScript : MonoBehaviour {
     private IEnumerator startGooglePlusLogin(int sec)
     {
         yield return new WaitForSeconds(sec);
-        int user_id = UnityEngine.Random.Range(1000000, 9999999);
+        string user_id = Social.localUser.id;
 
         string genderVal = string.Empty;
 
@@ -519,12 +523,12 @@ public class LogoSponsorScript : MonoBehaviour {
         {
             genderVal = "male";
         }
-        else
+        else if (Gender == 2)
         {
             genderVal = "female";
         }
 
-        PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={“data”:[{“name”:”" + InputTextBox.GetComponent<tk2dTextMesh>().text + "”,”email”:”a@a.com”,”gender”:”" + genderVal + "”,”socialType”:”google”,”socialId”:”" + user_id + "”,”apikey”:”YOUR_API_KEY”}]}";
+        PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={\"data\":[{\"name\":\"" + InputTextBox.GetComponent<tk2dTextMesh>().text + "\",\"email\":\"a@a.com\",\"gender\":\"" + genderVal + "\",\"socialType\":\"google\",\"socialId\":\"" + user_id + "\",\"apikey\":\"YOUR_API_KEY\"}]}";
         PlayerCreate.createPlayer = true;
         PlayerCreate.loggingIn = true;
     }

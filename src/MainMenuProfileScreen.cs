@@ -162,13 +162,13 @@ public class MainMenuProfileScreen : MonoBehaviour {
 		if (BowHunterMemory.GetPlayerID() != 0)
 		{
 			ProfileFacebookButton.GetComponent<tk2dSprite>().spriteId = 5;
-			ProfileFacebookButton.GetComponent<tk2dSprite>().renderer.material.color = new Color(255,255,255,143);
+			ProfileFacebookButton.GetComponent<tk2dSprite>().renderer.material.color = new Color(1f,1f,1f,0.56f);
 			ProfileFacebookButton.GetComponent<tk2dButton>().enabled = false;
-			FacebookIcon.GetComponent<tk2dSprite>().color = new Color(255,255,255,143);
+			FacebookIcon.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.56f);
 			ProfileGooglePlusButton.GetComponent<tk2dSprite>().spriteId = 2;
-			ProfileGooglePlusButton.GetComponent<tk2dSprite>().renderer.material.color = new Color(255,255,255,143);
+			ProfileGooglePlusButton.GetComponent<tk2dSprite>().renderer.material.color = new Color(1f,1f,1f,0.56f);
 			ProfileGooglePlusButton.GetComponent<tk2dButton>().enabled = false;
-			GoogleIcon.GetComponent<tk2dSprite>().color = new Color(255,255,255,143);
+			GoogleIcon.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0.56f);
 		}
 		else
 		{
@@ -198,9 +198,13 @@ public class MainMenuProfileScreen : MonoBehaviour {
 			{
 				get_data = result.Text;
 			}
-			var dict = Json.Deserialize(get_data) as IDictionary;
-			fbname = dict["id"].ToString();
-			fbemail = dict["email"].ToString();
+			// An error answer holds no user details, and a user who withholds the email has none in the answer.
+			var dict = result.Error == null ? Json.Deserialize(get_data) as IDictionary : null;
+			if(dict != null)
+			{
+				fbname = Convert.ToString(dict["id"]);
+				fbemail = Convert.ToString(dict["email"]);
+			}
 		}
 		isUserCallBack = true;
 	}
@@ -295,7 +299,7 @@ public class MainMenuProfileScreen : MonoBehaviour {
 			{
 				genderVal = "female";
 			}
-			PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={“data”:[{“name”:”"+playerName+"”,”email”:”"+fbemail+"”,”gender”:”"+genderVal+"”,”socialType”:”facebook”,”socialId”:”"+FB.UserId+"”,”apikey”:”YOUR_API_KEY”}]}";
+			PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={\"data\":[{\"name\":\""+playerName+"\",\"email\":\""+fbemail+"\",\"gender\":\""+genderVal+"\",\"socialType\":\"facebook\",\"socialId\":\""+FB.UserId+"\",\"apikey\":\"YOUR_API_KEY\"}]}";
 			PlayerCreate.createPlayer = true;
 			PlayerCreate.loggingIn = true;
 	}
@@ -303,7 +307,7 @@ public class MainMenuProfileScreen : MonoBehaviour {
     private IEnumerator startGooglePlusLogin(int sec)
     {
         yield return new WaitForSeconds(sec);
-        int user_id = UnityEngine.Random.Range(1000000, 9999999);
+        string user_id = Social.localUser.id;
 
 		string genderVal = string.Empty;
 		
@@ -316,7 +320,7 @@ public class MainMenuProfileScreen : MonoBehaviour {
             genderVal = "female";
         }
 
-        PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={“data”:[{“name”:”" + playerName + "”,”email”:”a@a.com”,”gender”:”" + genderVal + "”,”socialType”:”google”,”socialId”:”" + user_id + "”,”apikey”:”YOUR_API_KEY”}]}";
+        PlayerCreate.playerCreateUrl = "http://game-backend.example/admin/api-player/create?json={\"data\":[{\"name\":\"" + playerName + "\",\"email\":\"a@a.com\",\"gender\":\"" + genderVal + "\",\"socialType\":\"google\",\"socialId\":\"" + user_id + "\",\"apikey\":\"YOUR_API_KEY\"}]}";
         PlayerCreate.createPlayer = true;
         PlayerCreate.loggingIn = true;
     }

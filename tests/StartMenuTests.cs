@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,13 @@ public class StartMenuTests
 	}
 
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
+
+	// A field of the last player registration the server received (its JSON must parse).
+	static string Registered(string field)
+	{
+		string sent = GameServerStandIn.Received.FindLast(r => r.StartsWith("/admin/api-player/create "));
+		return JsonDocument.Parse(sent.Substring(sent.IndexOf(' ') + 1)).RootElement.GetProperty("data")[0].GetProperty(field).GetString();
+	}
 
 	[Theory]
 	[InlineData(false, null, "Hunt")]
@@ -74,7 +82,23 @@ public class StartMenuTests
 		UnityPlayer.Wait(3);
 		Assert.Equal(playerId, BowHunterMemory.GetPlayerID());
 		Assert.True(Shown("SkipButton") && Application.loadedLevelName == "Logo&SponsorPage");
-		if (signedIn && button == "FB_Login_button") Assert.Contains(GameServerStandIn.Received, r => r.Contains("socialId”:”555"));
+		if (signedIn) Assert.Equal(button == "FB_Login_button" ? "555" : GPGSocial.TestPlayerId, Registered("socialId"));
+	}
+
+	// A Facebook user who withholds the email is registered without one.
+	[Theory]
+	[InlineData("Logo&SponsorPage", "Male_check", "FB_Login_button")]
+	[InlineData("MainMenu", "Button_Profile", "ProfileFacebookButton")]
+	public void FacebookSignInWithoutTheEmailStillRegisters(string scene, string first, string button)
+	{
+		Launch(scene, scene == "MainMenu" ? "Bob" : null);
+		FB.SignInForTest("555", null);
+		UnityPlayer.InputText = "Bob";
+		Tap(first);
+		Tap(button);
+		UnityPlayer.Wait(3);
+		Assert.Equal("", Registered("email"));
+		Assert.Equal(1, BowHunterMemory.GetPlayerID());
 	}
 
 	[Fact]
@@ -166,15 +190,19 @@ public class StartMenuTests
 		Assert.Equal(0, BowHunterMemory.GetPlayerID());
 	}
 
-	[Fact]
-	public void ProfileScreenFacebookSignInRegistersThePlayerAndGreysTheButtons()
+	[Theory]
+	[InlineData("ProfileFacebookButton", "555")]
+	[InlineData("ProfileGooglePlusButton", GPGSocial.TestPlayerId)]
+	public void ProfileScreenSignInRegistersThePlayerAndGreysTheButtons(string button, string socialId)
 	{
 		Launch("MainMenu", "Bob");
 		FB.SignInForTest("555", "bob@example.org");
+		GPGSocial.SignInForTest();
 		Tap("Button_Profile");
-		Tap("ProfileFacebookButton");
+		Tap(button);
 		UnityPlayer.Wait(3);
-		Assert.Contains(GameServerStandIn.Received, r => r.Contains("api-player/create") && r.Contains("Bob") && r.Contains("socialId”:”555"));
+		Assert.Equal("Bob", Registered("name"));
+		Assert.Equal(socialId, Registered("socialId"));
 		Assert.Equal(1, BowHunterMemory.GetPlayerID());
 		Assert.Contains("ProfileFacebookButton: sprite 5", UnityPlayer.Look());
 		Assert.False(GameObject.Find("ProfileGooglePlusButton").GetComponent<tk2dButton>().enabled);

@@ -6,12 +6,14 @@ using UnityEngine.SocialPlatforms;
 
 public class GPGSocial : ISocialPlatform
 {
-	// Set only by a test's own call: then signing in answers true.
+	// Set only by a test's own call: then signing in answers true, for the player of this id.
 	static bool signInForTest;
+	public const string TestPlayerId = "g1234567";
 
 	public void Authenticate(ILocalUser user, Action<bool> callback)
 	{
-		UnityPlayer.Print("[google] Authenticate: " + (signInForTest ? "signed in" : "not signed in"));
+		UnityPlayer.Print("[google] Authenticate: " + (signInForTest ? "signed in as " + TestPlayerId : "not signed in"));
+		if (signInForTest && user is Social.LocalUser) ((Social.LocalUser)user).id = TestPlayerId;
 		callback(signInForTest);
 	}
 
@@ -21,7 +23,7 @@ public class GPGSocial : ISocialPlatform
 		callback(new IAchievement[0]);
 	}
 
-	// Tests only: the player accepts the next Google Play Games sign-ins.
+	// Tests only: the player of TestPlayerId accepts the next Google Play Games sign-ins.
 	public static void SignInForTest()
 	{
 		signInForTest = true;

@@ -8,6 +8,7 @@ namespace UnityEngine.SocialPlatforms
 	{
 		void Authenticate(Action<bool> callback);
 		bool authenticated { get; }
+		string id { get; }
 	}
 
 	public interface IAchievement
@@ -49,9 +50,11 @@ namespace UnityEngine
 		internal static void Reset() { active = null; user = new LocalUser(); }
 
 		// The player on this device: signing in asks the active platform.
-		sealed class LocalUser : ILocalUser
+		internal sealed class LocalUser : ILocalUser
 		{
 			public bool authenticated { get; private set; }
+			// The player's id on the platform, set by the platform that signs them in.
+			public string id { get; internal set; }
 			public void Authenticate(Action<bool> callback)
 			{
 				Active.Authenticate(this, ok => { authenticated = ok; if (callback != null) callback(ok); });
