@@ -771,6 +771,9 @@ public class LevelWin : MonoBehaviour
     {
     }
 
+    // The picture waiting for sign-in; LoginCallback posts it once the player is signed in.
+    private WWWForm shareForm;
+
     private void CallFBLogin()
     {
         if (!FB.IsLoggedIn)
@@ -792,6 +795,12 @@ public class LevelWin : MonoBehaviour
         else
         {
             lastResponse = "Login was successful!";
+            if (shareForm != null)
+            {
+                FB.API("me/photos", Facebook.HttpMethod.POST, Callback, shareForm);
+                shareForm = null;
+                Share_Button.SetActive(false);
+            }
         }
     }
 
@@ -842,9 +851,10 @@ public class LevelWin : MonoBehaviour
 
             if (!FB.IsLoggedIn)
             {
+                shareForm = wwwForm;
                 CallFBLogin();
             }
-            if (FB.IsLoggedIn)
+            else
             {
                 FB.API("me/photos", Facebook.HttpMethod.POST, Callback, wwwForm);
                 Share_Button.SetActive(false);

@@ -111,6 +111,9 @@ public class TrophyRoomManager : MonoBehaviour
     {
     }
 
+    // The picture waiting for sign-in; LoginCallback posts it once the player is signed in.
+    private WWWForm shareForm;
+
     void CallFBLogin()
     {
         if (!FB.IsLoggedIn) {
@@ -126,6 +129,10 @@ public class TrophyRoomManager : MonoBehaviour
             lastResponse = "Login cancelled by Player";
         } else {
             lastResponse = "Login was successful!";
+            if (shareForm != null) {
+                FB.API("me/photos", Facebook.HttpMethod.POST, Callback, shareForm);
+                shareForm = null;
+            }
         }
     }
 
@@ -192,9 +199,8 @@ public class TrophyRoomManager : MonoBehaviour
 		}
 		
 	/// <summary>
-	/// The PNG is encoded after the delay. If the player is not yet logged in, the upload is
-	/// skipped, because login completes asynchronously and IsLoggedIn is still false on the next
-	/// check.
+	/// The PNG is encoded after the delay. If the player is not yet logged in, the upload waits
+	/// for the login, which completes asynchronously: LoginCallback posts it.
 	/// </summary>
 	private IEnumerator ShareOnFacebook(float time)
 		{
@@ -208,10 +214,10 @@ public class TrophyRoomManager : MonoBehaviour
             wwwForm.AddField("message",  "Hello! This is my Trophy Room in BowHunter2015");
 		
 		if (!FB.IsLoggedIn) {
+			shareForm = wwwForm;
 			CallFBLogin();
 			}
-			
-		if(FB.IsLoggedIn)
+		else
 			{
         FB.API("me/photos", Facebook.HttpMethod.POST, Callback, wwwForm);
 			}
