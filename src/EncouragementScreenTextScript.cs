@@ -132,11 +132,11 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 
 				int getResultStringIndex=0;
 
-				// timeVal is 0 whenever time taken is below the full limit, because the division
-				// is done in integers before the multiply, so this branch is reached only when
-				// timeTaken is at least the limit.
+				// timeVal is the share of the time limit still left, in percent; more than half
+				// left gets the faster hunters' message.
 				if(timeVal>50){
 					winRand=7;
+					FormatString (Storage.huntWinStrings[winRand]);
 				}
 				else{
 					if(currentTime>15){
@@ -222,7 +222,7 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 		// MissionControl.currentTime is treated as seconds remaining, so this is seconds used.
 		int timeTaken=totalElapsedTime -MissionControl.currentTime;
 
-		int timeVal=(int)((timeTaken/totalElapsedTime))*100;
+		int timeVal=(totalElapsedTime-timeTaken)*100/totalElapsedTime;
 
 
 	return timeVal;
@@ -237,7 +237,7 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 		
 		int timeTaken=totalElapsedTime -MissionControl.currentTime;
 
-		return timeTaken;
+		return totalElapsedTime-timeTaken;
 	}
 
 	/// <summary>
