@@ -57,7 +57,8 @@ public class XPLevelManager : MonoBehaviour
 	 public static void CheckLevelUp()
 	{
 							
-		if(curXp >= maxXp)
+		// The table's last threshold is the XP cap: no level past the last one that has a threshold.
+		if(curXp >= maxXp && level < XPLevelList.Count - 1)
 		{
 			levelUpSystem();
 		}
@@ -212,13 +213,16 @@ public class XPLevelManager : MonoBehaviour
 		
 		// Only one level is gained per call, even when curXp exceeds several thresholds.
 		maxXp = float.Parse(XPLevelList[level]);
+		cumulative_diff = maxXp- float.Parse(XPLevelList[level-1]);
 		PlayerXPProgressLength = 0;
 		counter = 0;
+		counter_stored = 0;
+		PlayerPrefs.SetInt("BouHunter_XPProgressCounter",counter_stored);
 	}
 	
 	void Update()
 	{
-		// Recomputed every frame from cumulative_diff, which is set in Awake only.
+		// Recomputed every frame from cumulative_diff, which is set in Awake and on each level-up.
 		counter = cumulative_diff%100 != 0 ?(int)((cumulative_diff/100))+1 : (int)(cumulative_diff/100);
 		PlayerXPProgressLength = (1.0f/counter)*counter_stored;
 		
