@@ -337,13 +337,13 @@ public class LevelFailed : MonoBehaviour
 			Application.LoadLevel("LoadingScene");
 		}
 		// Returning here when Skip was not hit keeps the skip logic from running on clicks aimed
-		// at other buttons.
-		if (!SkipHuntButton.HitTest(Input.mousePosition))
+		// at other buttons; without more gold than the skip price, Skip does nothing and the
+		// screen stays.
+		if (!SkipHuntButton.HitTest(Input.mousePosition) || Storage.totalGold <= bow_price)
 		{
 			return;
 		}
-		// Bow decay is recorded and the 10 cash is credited even if the gold check below fails and
-		// the scene does not change.
+		// Bow decay is recorded and the 10 cash is credited only on a skip that leaves the screen.
 		BowDecay.SetBowDecayLevelEnd(BowHunterMemory.GetBowEquipped());
 		Rect skipInset = new Rect(SkipHuntButton.GetComponent<GUITexture>().pixelInset.x, SkipHuntButton.GetComponent<GUITexture>().pixelInset.y, SkipHuntButton.GetComponent<GUITexture>().pixelInset.width + 5f, SkipHuntButton.GetComponent<GUITexture>().pixelInset.height);
 		SkipHuntButton.GetComponent<GUITexture>().pixelInset = skipInset;
