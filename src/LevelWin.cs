@@ -114,7 +114,7 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[XPLevelManager.level + 1]);
+                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
                 xp_difference = nextLevel - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
@@ -132,7 +132,7 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[XPLevelManager.level + 1]);
+                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
                 xp_difference = nextLevel - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
@@ -149,7 +149,7 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[XPLevelManager.level + 1]);
+                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
                 xp_difference = nextLevel - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
@@ -314,9 +314,10 @@ public class LevelWin : MonoBehaviour
                     ProShopManager.store_progressionHuntNumber = true;
 
                     ProShopManager.StoreProgressionHuntNumber(ProShopManager.ProgressionHuntNumber);
+                }
 
-                    if (CheckInternetConnection.connectedOnWeb && BowHunterMemory.GetPlayerID() != 0)
-                    {
+                if (CheckInternetConnection.connectedOnWeb && BowHunterMemory.GetPlayerID() != 0)
+                {
 						LevelEndPosters.postLevelEndDetails = true;
                         if (MissionManager.Hunt_type == 1)
                         {
@@ -328,7 +329,7 @@ public class LevelWin : MonoBehaviour
 												ProShopManager.Invitational_Hunt_Number + "\",\"premium_currency_won\":\"0\",\"normal_currency_won\":\"" +
 													(MissionControl.objectiveVal + MissionControl.heartShotVal + MissionControl.lungShotVal +
 														int.Parse (GetTimeBonus ())) + "\",\"xp_earned\":\"" +
-															ProgressionHuntManager.ProgressionHuntReward_XP [ProShopManager.ProgressionHuntNumber - 1] +
+															ProgressionHuntManager.ProgressionHuntReward_XP [ProShopManager.PrevProgressionHuntNumber - 1] +
 																"\",\"largest_kill\":\"" + HitSizeCalculator.largestKill + "\",\"longest_kill\":\"" +
 																	HitSizeCalculator.longestRangeKill + "\",\"valid_kills\":\"" + GameManager.deerKilled +
 																		"\",\"arrows_fired\":\"" + PlayerControlScript.arrowsFired + "\",\"arrows_broken\":\"" +
@@ -365,7 +366,9 @@ public class LevelWin : MonoBehaviour
 																		"\",\"arrows_fired\":\"" + PlayerControlScript.arrowsFired + "\",\"arrows_broken\":\"" +
 																			(PlayerControlScript.arrowsFired / 2) + "\",\"apikey\":\"YOUR_API_KEY\"}]}";
 						}
-                    }
+                }
+                if (MissionManager.Hunt_type == 1)
+                {
                     LoadingScene.levelName = "ProShop";
                     ProShopManager.fromLevelCompleteScreen = true;
                     BowDecay.showBowDecay = true;
@@ -607,21 +610,25 @@ public class LevelWin : MonoBehaviour
 					if (ProShopManager.Invitational_Hunt_Number == 1)
 					{
 						ProShopManager.InvitationalHunt1Played = true;
+						BowHunterMemory.SetInvitationalHunt1Played(1);
 					}
 					
 					if (ProShopManager.Invitational_Hunt_Number == 2)
 					{
 						ProShopManager.InvitationalHunt2Played = true;
+						BowHunterMemory.SetInvitationalHunt2Played(1);
 					}
 					
 					if (ProShopManager.Invitational_Hunt_Number == 3)
 					{
 						ProShopManager.InvitationalHunt3Played = true;
+						BowHunterMemory.SetInvitationalHunt3Played(1);
 					}
 					
 					if (ProShopManager.Invitational_Hunt_Number == 4)
 					{
 						ProShopManager.InvitationalHunt4Played = true;
+						BowHunterMemory.SetInvitationalHunt4Played(1);
 					}
 					
 					/*Code for Invitational Hunt Indivisual Levels Lock and Unlock Ends Here*/
