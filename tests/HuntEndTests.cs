@@ -121,41 +121,46 @@ public class HuntEndTests
 		Assert.Equal(button == "Hunt", Reported("true"));
 	}
 
-	// Cash and invitational wins show their own time and keep their own hunt as played (cash hunts 8 and 10 under their own keys);
-	// only invitational hunts give XP.
+	// Cash and invitational wins show their own time and keep their own hunt as played (cash hunts 8 and 10 under their own keys),
+	// by Hunt (which reports the win) or Trophy; only invitational hunts give XP.
 	[Theory]
 	[InlineData(2, 8, "BowHunter_CashHunt8Played", 0)]
 	[InlineData(2, 10, "BowHunter_CashHunt10Played", 0)]
 	[InlineData(3, 2, "BowHunter_InvitationalHunt2Played", 100)]
-	public void AWinKeepsItsHuntAsPlayed(int type, int number, string key, int xp)
+	[InlineData(3, 2, "BowHunter_InvitationalHunt2Played", 100, "Trophy", "TrophyRoom")]
+	public void AWinKeepsItsHuntAsPlayed(int type, int number, string key, int xp, string button = "Hunt", string scene = "ProShop")
 	{
 		Hunt(11, type, number);
 		GameManager.isLevelUp = true;   // the encouragement's Okay after the kills
 		UnityPlayer.Wait(13);
 		Assert.Contains("allowedTime: 4:00", UnityPlayer.Look());   // its own time (progression hunt 11 has 3:00)
-		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Tap(button);
 		Assert.True(PlayerPrefs.HasKey(key));
 		for (int n = 1; n <= 10; n++) Assert.Equal(key == "BowHunter_CashHunt" + n + "Played", PlayerPrefs.HasKey("BowHunter_CashHunt" + n + "Played"));
 		Assert.Equal(xp, PlayerPrefs.GetFloat("BowHunter_CurrentXP"));
-		Assert.Equal("ProShop", LoadingScene.levelName);
+		Assert.Equal(scene, LoadingScene.levelName);
+		Assert.Equal(button == "Hunt", Reported("true"));
 	}
 
-	// The win message follows the cash hunt's own time: 11 s of cash hunt 2's 4:00 used is "more than 10 seconds"
-	// (progression hunt 3 has 3:00).
-	[Fact]
-	public void ACashHuntsWinMessageFollowsItsOwnTime()
+	// The win message follows the share of the cash hunt's own time left: 229 s of cash hunt 2's 4:00 is "faster hunters";
+	// 110 s is less than half of it, more than 15 s (progression hunt 3 has 3:00).
+	[Theory]
+	[InlineData(11, 7)]
+	[InlineData(130, 6, 1, 3)]
+	public void ACashHuntsWinMessageFollowsItsOwnTime(int used, params int[] messages)
 	{
 		Hunt(3, 2, 2);
-		UnityPlayer.Wait(11);
+		UnityPlayer.Wait(used);
 		TestGame.Shoot("Deer1");
 		TestGame.Shoot("Deer3");
 		UnityPlayer.Wait(3);
-		Assert.Contains(Shown("EncouragementText"), new string[] { Storage.huntWinStrings[3], Storage.huntWinStrings[4] });
+		Assert.Contains(Shown("EncouragementText"), Array.ConvertAll(messages, m => Storage.huntWinStrings[m]));
 	}
 
 	// A progression win adds its XP; one level per call, whatever the XP, with the gold and cash of the new level's band.
 	[Theory]
 	[InlineData(1, 10, 200)]
+	[InlineData(10, 20, 500)]
 	[InlineData(25, 30, 800)]
 	[InlineData(45, 50, 1500)]
 	public void ALevelUpGivesOneLevelAndItsBandsReward(int level, int gold, int cash)
@@ -171,9 +176,28 @@ public class HuntEndTests
 		UnityPlayer.Wait(0.2f);
 		Assert.Equal(level + 1, PlayerPrefs.GetInt("BowHunter_XPLevel"));
 		Assert.Equal(20100, PlayerPrefs.GetFloat("BowHunter_CurrentXP"));
-		Assert.Equal(1, PlayerPrefs.GetInt("BouHunter_XPProgressCounter"));
+		Assert.Equal(0, PlayerPrefs.GetInt("BouHunter_XPProgressCounter"));   // the new level's bar starts empty, over its own gap
+		Assert.Equal(float.Parse(XPLevelManager.XPLevelList[level + 1]) - float.Parse(XPLevelManager.XPLevelList[level]), XPLevelManager.cumulative_diff);
 		Assert.Equal(gold, PlayerPrefs.GetInt("BowHunter_Gold"));
 		Assert.Equal(500 + cash, PlayerPrefs.GetInt("BowHunter_OBuck"));
+	}
+
+	// The table's last threshold is the XP cap: at the last level the win gives no level past the table, and its screen shows.
+	[Fact]
+	public void AtTheLastLevelTheXPCapGivesNoLevelPastTheTable()
+	{
+		TestGame.FreshPrefs();
+		PlayerPrefs.SetInt("BowHunter_XPLevel", 50);
+		PlayerPrefs.SetFloat("BowHunter_CurrentXP", 14950);
+		ProShopManager.ProgressionHuntNumber = 1;
+		UnityPlayer.LoadLevel("Hunt");
+		UnityPlayer.Tap("Hunt");
+		GameManager.isLevelUp = true;
+		UnityPlayer.Wait(13);
+		Assert.Equal(50, PlayerPrefs.GetInt("BowHunter_XPLevel"));
+		Assert.Equal(15050, PlayerPrefs.GetFloat("BowHunter_CurrentXP"));
+		Assert.False(TestGame.Printed("Exception"));
+		Assert.Contains("allowedTime: 3:00", UnityPlayer.Look());
 	}
 
 	[Fact]
@@ -215,7 +239,8 @@ public class HuntEndTests
 		Assert.Equal(button == "Hunt" || hunt == 3, ProShopManager.fromLevelCompleteScreen);   // the shop's level page
 		Assert.Equal(hunt, ProShopManager.ProgressionHuntNumber);
 		Assert.Equal(hunt == 3 ? gold - 7 : gold, Storage.totalGold);
-		Assert.Equal(510, Storage.totalMoney);
+		Assert.Equal(scene != null ? 510 : 500, Storage.totalMoney);   // a Skip short of gold credits nothing and wears no bow
+		Assert.Equal(scene != null ? 1 : 0, PlayerPrefs.GetInt("BowHunter_Bow1DecayHuntNumber"));
 		Assert.Equal(5, PlayerPrefs.GetInt("BowHunter_Arrow2Number"));
 		Assert.False(PlayerPrefs.HasKey("BowHunter_Arrow1Number"));
 		Assert.Equal(button != "Repeat" && scene != null, Reported("false"));
