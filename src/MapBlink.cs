@@ -6,12 +6,14 @@ public class MapBlink : MonoBehaviour {
 	private GameObject[] mapIcons;
 	private int i;
 	private bool setIcons;
+	private bool iconsShown;
 	
 	public GameObject actionCamera;
 	
 	// Use this for initialization
 	void Start () {
 		setIcons = false;
+		iconsShown = true;
 		mapIcons = new GameObject[0];
 	}
 	
@@ -20,9 +22,9 @@ public class MapBlink : MonoBehaviour {
 		if (GameManager.isSceneStart == false)
 		{
 			// The icon list is rebuilt while its length differs from the deer count and the action
-			// camera is off. Blinking starts only after that, so icons spawned later are not
-			// picked up.
-			if (mapIcons.Length != ThrowFood.deers.Count && !actionCamera.camera.enabled)
+			// camera is off. Blinking starts only after that. The tag search finds only shown
+			// icons, so a rebuild waits for the shown phase of the blink.
+			if (mapIcons.Length != ThrowFood.deers.Count && !actionCamera.camera.enabled && iconsShown)
 			{
 				mapIcons = new GameObject[ThrowFood.deers.Count];
 				i = 0;
@@ -55,6 +57,7 @@ public class MapBlink : MonoBehaviour {
 						mapIcons[i].SetActive(true);
 				}
 			}
+			iconsShown = true;
 			yield return new WaitForSeconds(5);
 			for (i = 0; i < mapIcons.Length; i++)
 			{
@@ -63,6 +66,7 @@ public class MapBlink : MonoBehaviour {
 						mapIcons[i].SetActive(false);
 				}
 			}
+			iconsShown = false;
 			yield return new WaitForSeconds(4);
 		}
 	}

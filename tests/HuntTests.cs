@@ -75,6 +75,23 @@ public class HuntTests
 		Assert.DoesNotContain("KillPopup: sprite 5", UnityPlayer.Look());
 	}
 
+	// A deer drawn in while the map icons are off: every deer's icon still shows in the next on phase.
+	[Fact]
+	public void ADeerComingWhileTheMapIsOffKeepsTheOtherIcons()
+	{
+		Hunt(2, 5);
+		UnityPlayer.Wait(6);
+		Assert.DoesNotContain("Deer1Icon: texture mapIcon", UnityPlayer.Look());
+		GameObject deer = new GameObject("Deer4");
+		deer.AddComponent<DeerAIScript>();
+		GameObject icon = new GameObject("Deer4Icon");
+		icon.transform.parent = deer.transform;
+		icon.tag = "mapIcon";
+		ThrowFood.deers.Add(deer);
+		UnityPlayer.Wait(4);
+		Assert.Contains("Deer1Icon: texture mapIcon", UnityPlayer.Look());
+	}
+
 	// Any zone kills; the kill counts only when its zone meets the hunt's kill type (hunt 21 heart, 11 lung-or-heart,
 	// 2 any), never in the neck; a heart or lung kill adds its bonus. A hit on the deer itself is a body hit.
 	[Theory]
@@ -211,6 +228,23 @@ public class HuntTests
 		UnityPlayer.Wait(0.1f);
 		Assert.Null(GameObject.Find("Player/playerCamera/thermalCamera"));
 		Assert.Equal(6, InGamePurchaseSnapToCenter.currentArea);
+	}
+
+	[Fact]
+	public void TurningOneViewOnTurnsTheOtherOffForGood()
+	{
+		Load(2, 5);
+		ProShopManager.infraredBatteryCount = 1;
+		ProShopManager.thermalBatteryCount = 1;
+		UnityPlayer.Tap("Hunt");
+		UnityPlayer.Wait(0.1f);
+		UnityPlayer.Tap("thermalButton");
+		UnityPlayer.Tap("infraredButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.Null(GameObject.Find("Player/playerCamera/thermalCamera"));
+		UnityPlayer.Tap("thermalButton");
+		UnityPlayer.Wait(0.1f);
+		Assert.False(GameObject.Find("Player/playerCamera").GetComponent<PP_NightVisionViewer>().enabled);
 	}
 
 	[Fact]
