@@ -196,8 +196,9 @@ public class GameManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Setting timeScale to 0 freezes the hunt. Waiting for the end of the frame lets ReadPixels
-	/// copy a finished frame from the whole screen.
+	/// Setting timeScale to 0 freezes the hunt while the frame is taken. Waiting for the end of the
+	/// frame lets ReadPixels copy a finished frame from the whole screen. The hunt runs again before
+	/// the share prompt's wait, which counts scaled time.
 	/// </summary>
 	IEnumerator TakeScreenshot()
     {
@@ -205,6 +206,7 @@ public class GameManager : MonoBehaviour {
 		yield return new WaitForEndOfFrame ();
 		tex.ReadPixels( new Rect ( 0f, 0f, (float)width, (float)height ), 0, 0 );
 		tex.Apply();
+		Time.timeScale = 1;
 		StartCoroutine (ShowSharePrompt (0.1f));                
     }
 	
