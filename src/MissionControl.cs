@@ -242,7 +242,7 @@ public class MissionControl : MonoBehaviour {
 			
 			audio.Stop ();
 			
-			StopCoroutine("DecreaseTimeRemaining");
+			CancelInvoke("DecreaseTimeRemaining");
 		}
 		
 		//stampede hunt ends once six deer are gone
@@ -252,7 +252,7 @@ public class MissionControl : MonoBehaviour {
 			EncouragementScreenScript.isLevelFailed = true;
 			GameManager.isEncouragement = true;
 			
-			StopCoroutine("DecreaseTimeRemaining");
+			CancelInvoke("DecreaseTimeRemaining");
 		}
 		
 		// The alarm marks are at half, a quarter and an eighth of the starting time. For example
@@ -339,7 +339,7 @@ public class MissionControl : MonoBehaviour {
 					GameManager.isEncouragement = true;
 					
 					audio.Stop ();
-					StopCoroutine("DecreaseTimeRemaining");
+					CancelInvoke("DecreaseTimeRemaining");
 				}
 				//if this guy is in the first level aka the tutorial level
 			} else if (ProShopManager.ProgressionHuntNumber == 0) {
