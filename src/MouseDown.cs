@@ -23,7 +23,9 @@ public class MouseDown : MonoBehaviour {
 		Rect temp = new Rect(transform.GetComponent<GUITexture>().pixelInset.x,transform.GetComponent<GUITexture>().pixelInset.y,transform.GetComponent<GUITexture>().pixelInset.width,transform.GetComponent<GUITexture>().pixelInset.height);
 		transform.GetComponent<GUITexture>().pixelInset = temp;
 		
-		// Restores the original texture after 2 s even if the button is still held.
+		// Restores the original texture after 2 s even if the button is still held. The restores
+		// still waiting from earlier presses and releases are cancelled first.
+		StopAllCoroutines();
 		StartCoroutine(ChangeTexture(2.0f));
 	}
 	
@@ -34,7 +36,7 @@ public class MouseDown : MonoBehaviour {
 		Rect temp = new Rect(transform.GetComponent<GUITexture>().pixelInset.x,transform.GetComponent<GUITexture>().pixelInset.y,transform.GetComponent<GUITexture>().pixelInset.width,transform.GetComponent<GUITexture>().pixelInset.height);
 		transform.GetComponent<GUITexture>().pixelInset = temp;
 		
-		// Each press and release starts its own coroutine; they are not cancelled and can overlap.
+		// Each press and release starts its own coroutine; the next press cancels it.
 		StartCoroutine(ChangeTexture(2.0f));
 	}
 	

@@ -16,6 +16,7 @@ namespace UnityEngine
 
 		// Stops only the coroutines started from the method of that name (not Invoke calls).
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
+		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
