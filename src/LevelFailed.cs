@@ -337,9 +337,9 @@ public class LevelFailed : MonoBehaviour
 			Application.LoadLevel("LoadingScene");
 		}
 		// Returning here when Skip was not hit keeps the skip logic from running on clicks aimed
-		// at other buttons; without more gold than the skip price, Skip does nothing and the
+		// at other buttons; without the skip price in gold, Skip does nothing and the
 		// screen stays.
-		if (!SkipHuntButton.HitTest(Input.mousePosition) || Storage.totalGold <= bow_price)
+		if (!SkipHuntButton.HitTest(Input.mousePosition) || Storage.totalGold < bow_price)
 		{
 			return;
 		}
@@ -349,9 +349,8 @@ public class LevelFailed : MonoBehaviour
 		SkipHuntButton.GetComponent<GUITexture>().pixelInset = skipInset;
 		ProShopManager.increaseProgressionCash = true;
 		ProShopManager.IncreaseProgressionCash(10);
-		// The gold total must be strictly greater than the price, so a balance equal to the price
-		// does not skip. Only progression hunts (type 1) can be skipped.
-		if (MissionManager.Hunt_type == 1 && Storage.totalGold > bow_price)
+		// A gold total of at least the price skips. Only progression hunts (type 1) can be skipped.
+		if (MissionManager.Hunt_type == 1 && Storage.totalGold >= bow_price)
 		{
 			ProShopManager.skiphunt = true;
 			ProShopManager.SkipHunt(bow_price);

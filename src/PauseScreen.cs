@@ -136,8 +136,8 @@ public class PauseScreen : MonoBehaviour
 				isSkipHuntPrompt=false;
 				if(MissionManager.Hunt_type==1)
 				{
-					// The gold check is strict, so having exactly the price is not enough.
-					if(Storage.totalGold> bow_price)
+					// Having exactly the price is enough, as for the shop's other gold prices.
+					if(Storage.totalGold>= bow_price)
 					{
 					ProShopManager.skiphunt=true;
 					ProShopManager.SkipHunt(bow_price);

@@ -219,13 +219,13 @@ public class HuntEndTests
 		Assert.Null(GameObject.Find("Hunt"));
 	}
 
-	// Every button credits 10 and keeps the arrows under the equipped arrow's own slot; Skip (progression) needs more gold
-	// than half the recommended bow's gold price (hunt 2's bow 1: 15, so 7); Hunt is for cash and invitational hunts.
+	// Every button credits 10 and keeps the arrows under the equipped arrow's own slot; Skip (progression) needs at least
+	// half the recommended bow's gold price (hunt 2's bow 1: 15, so 7); Hunt is for cash and invitational hunts.
 	[Theory]
 	[InlineData(1, "Repeat", 100, "ProShop", 2)]
 	[InlineData(1, "Trophy", 100, "TrophyRoom", 2)]
 	[InlineData(1, "Skip", 100, "ProShop", 3)]
-	[InlineData(1, "Skip", 7, null, 2)]
+	[InlineData(1, "Skip", 6, null, 2)]
 	[InlineData(2, "Hunt", 100, "ProShop", 2)]
 	public void TheFailedScreensButtons(int type, string button, int gold, string scene, int hunt)
 	{

@@ -342,11 +342,11 @@ public class HuntTests
 		Assert.NotNull(GameObject.Find("shootButton"));
 	}
 
-	// Hunt 3's recommended bow is bow 1 (15 gold): skipping costs half, 7, and needs more gold than that.
+	// Hunt 3's recommended bow is bow 1 (15 gold): skipping costs half, 7, and needs that much gold.
 	[Theory]
-	[InlineData(7, false)]
-	[InlineData(8, true)]
-	public void SkipHuntNeedsMoreGoldThanThePrice(int gold, bool skipped)
+	[InlineData(6, false)]
+	[InlineData(7, true)]
+	public void SkipHuntNeedsThePriceInGold(int gold, bool skipped)
 	{
 		Hunt(3, 5);
 		Storage.totalGold = gold;
@@ -356,7 +356,7 @@ public class HuntTests
 		Assert.Contains("SkipValue: 7", UnityPlayer.Look());
 		UnityPlayer.Tap("SkipNow");
 		Assert.Equal(skipped ? 4 : 3, ProShopManager.ProgressionHuntNumber);
-		Assert.Equal(skipped ? 1 : 7, Storage.totalGold);
+		Assert.Equal(skipped ? 0 : 6, Storage.totalGold);
 		Assert.Equal(skipped, PlayerPrefs.GetInt("BowHunter_ProgressionHuntNumber") == 4);
 		Assert.Equal(skipped, TestGame.Printed("[scene] LoadingScene"));
 	}
