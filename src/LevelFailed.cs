@@ -360,14 +360,14 @@ public class LevelFailed : MonoBehaviour
 			ProShopManager.ProgressionHuntNumber++;
 			ProShopManager.store_progressionHuntNumber = true;
 			ProShopManager.StoreProgressionHuntNumber(ProShopManager.ProgressionHuntNumber);
-			// This report is built after the increment, so progression_hunt_num and the XP lookup
-			// use the next hunt's number.
+			// This report is built after the increment, so progression_hunt_num is the next hunt's number;
+			// the XP lookup uses the hunt just skipped.
 			if (CheckInternetConnection.connectedOnWeb && BowHunterMemory.GetPlayerID() != 0)
 			{
 				LevelEndPosters.postLevelEndDetails = true;
 				if (MissionManager.Hunt_type == 1)
 				{
-					LevelEndPosters.levelEndDetailsUrl = "http://stats.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\"" + BowHunterMemory.GetPlayerID() + "\",\"levelwin\":\"false\",\"region\":\"1\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"" + ProShopManager.ProgressionHuntNumber + "\",\"cash_hunt_num\":\"" + ProShopManager.cash_hunt_number + "\",\"invitational_hunt_num\":\"" + ProShopManager.Invitational_Hunt_Number + "\",\"premium_currency_won\":\"0\",\"normal_currency_won\":\"" + 0 + "\",\"xp_earned\":\"" + int.Parse(ProgressionHuntManager.ProgressionHuntReward_XP[ProShopManager.ProgressionHuntNumber - 1]) / 5 + "\",\"largest_kill\":\"" + HitSizeCalculator.largestKill + "\",\"longest_kill\":\"" + HitSizeCalculator.longestRangeKill + "\",\"valid_kills\":\"" + GameManager.deerKilled + "\",\"arrows_fired\":\"" + PlayerControlScript.arrowsFired + "\",\"arrows_broken\":\"" + PlayerControlScript.arrowsFired / 2 + "\",\"apikey\":\"YOUR_API_KEY\"}]}";
+					LevelEndPosters.levelEndDetailsUrl = "http://stats.example/admin/api-player-level-status/create?json={\"data\":[{\"id\":\"" + BowHunterMemory.GetPlayerID() + "\",\"levelwin\":\"false\",\"region\":\"1\",\"hunt_type\":\"progression\",\"progression_hunt_num\":\"" + ProShopManager.ProgressionHuntNumber + "\",\"cash_hunt_num\":\"" + ProShopManager.cash_hunt_number + "\",\"invitational_hunt_num\":\"" + ProShopManager.Invitational_Hunt_Number + "\",\"premium_currency_won\":\"0\",\"normal_currency_won\":\"" + 0 + "\",\"xp_earned\":\"" + int.Parse(ProgressionHuntManager.ProgressionHuntReward_XP[ProShopManager.PrevProgressionHuntNumber - 1]) / 5 + "\",\"largest_kill\":\"" + HitSizeCalculator.largestKill + "\",\"longest_kill\":\"" + HitSizeCalculator.longestRangeKill + "\",\"valid_kills\":\"" + GameManager.deerKilled + "\",\"arrows_fired\":\"" + PlayerControlScript.arrowsFired + "\",\"arrows_broken\":\"" + PlayerControlScript.arrowsFired / 2 + "\",\"apikey\":\"YOUR_API_KEY\"}]}";
 				}
 				else if (MissionManager.Hunt_type == 2)
 				{
