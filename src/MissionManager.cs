@@ -46,7 +46,7 @@ public class MissionManager : MonoBehaviour
 
     public GameObject[] AllHuntButton;
 	 
-	int i;
+	int gearNotSelectedSteps;
 		
 	void Start()
 	{
@@ -62,14 +62,14 @@ public class MissionManager : MonoBehaviour
 	{
         if (ProShopManager.RecomendedGearNotSelected)
         {
-            // Counts every fixed step while the shop flag stays set and is never reset here, so i
+            // Counts every fixed step while the shop flag stays set and is never reset here, so the count
             // equals 1 on exactly one step; the upgrade prompt can be armed only on that first
             // step after the flag turns on.
-            i++;
+            gearNotSelectedSteps++;
             
         }
          
-        if (i == 1)
+        if (gearNotSelectedSteps == 1)
 		{
 			if(canClickArrow || canClickBow || canClickInfrared||canClickThermal)
 			{
@@ -78,7 +78,7 @@ public class MissionManager : MonoBehaviour
 			}
 
 		}
-		// Runs on every step, not just the i == 1 one, so once every alert is satisfied any
+		// Runs on every step, not just the first counted one, so once every alert is satisfied any
 		// pending prompt is dropped before it opens.
 		if (!canClickArrow && !canClickBow&& !canClickInfrared&&!canClickThermal)
 					showUpgradeWindow = false;
@@ -137,11 +137,11 @@ public class MissionManager : MonoBehaviour
         if (ProgreassionHunt && ProShopManager.ProgressionHuntNumber>0)
 		{
 			string killType = ProgressionHuntManager.KillType[ProShopManager.ProgressionHuntNumber-1];
-			string timeLimit = ProgressionHuntManager.GamePlayTime[ProShopManager.ProgressionHuntNumber-1];
-            // Infrared gear is suggested only for hunts whose time limit text contains "dusk", and
+			string timeOfDay = ProgressionHuntManager.GamePlayTime[ProShopManager.ProgressionHuntNumber-1];
+            // Infrared gear is suggested only for hunts whose time of day contains "dusk", and
             // its icon moves to a different slot depending on whether the thermal icon is also
             // shown.
-            if (timeLimit.Contains("dusk"))
+            if (timeOfDay.Contains("dusk"))
 			{
 				
 				recomendedGearInfrared.SetActive(true); 
