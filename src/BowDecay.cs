@@ -10,7 +10,7 @@ public class BowDecay : MonoBehaviour
 {
 	/// <summary>
 	/// The damage value is 0 when there is no wear. SetBowDecayLevelEnd raises it in steps of 20,
-	/// up to 60, and SetBowDecay lowers it in steps of 20, down to 0.
+	/// up to 60, and SetBowPartialRepair lowers it in steps of 20, down to 0.
 	/// </summary>
 	public static int bow1Damage = 0;
 	public static int bow2Damage;
@@ -99,7 +99,7 @@ public class BowDecay : MonoBehaviour
 	{
 		// Both branches end with the saved value in the field, because a saved 0 and the else
 		// branch give the same result. The same pattern is repeated for every bow below. The cache
-		// is only as fresh as this load, or as the last SetBowDecay or SetBowDecayLevelEnd call
+		// is only as fresh as this load, or as the last SetBowPartialRepair or SetBowDecayLevelEnd call
 		// for that bow.
 		if(BowHunterMemory.GetBow1Decay() != 0)
 		{
@@ -763,7 +763,7 @@ public class BowDecay : MonoBehaviour
 		                if(bow1HuntNumber >= 5)
 		                {
 							// A bow with 5 or more hunts but 0 damage has been repaired down to
-							// nothing by SetBowDecay. It gets no prompt until the next level end
+							// nothing by SetBowPartialRepair. It gets no prompt until the next level end
 							// adds wear again.
 							if(bow1Damage > 0)
 							{
@@ -1517,7 +1517,7 @@ public class BowDecay : MonoBehaviour
 	/// again. For example, 60 becomes 40, and 10 becomes 0. It works on the cached damage value, so
 	/// it assumes Start or an earlier call has loaded that value.
 	/// </summary>
-	public static void SetBowDecay(int bowNumber)
+	public static void SetBowPartialRepair(int bowNumber)
 	{
 		switch(bowNumber)
 		{

@@ -277,7 +277,7 @@ public partial class tk2dButton : MonoBehaviour {
 			{
 				Storage.totalGold -= price;
 				BowHunterMemory.SetGold(Storage.totalGold);
-				if(price == 10) BowDecay.SetBowDecay(BowHunterMemory.GetBowEquipped()); else BowDecay.SetBowFullRepair(BowHunterMemory.GetBowEquipped());
+				if(price == 10) BowDecay.SetBowPartialRepair(BowHunterMemory.GetBowEquipped()); else BowDecay.SetBowFullRepair(BowHunterMemory.GetBowEquipped());
 				ProShopManager.show_bowDecay_prompt = false;
 			}
 			else
