@@ -24,7 +24,7 @@ public class HuntListStringCSV : MonoBehaviour
 	public static List<string> CashHuntDifficultyLevel;
 	public static List<string> CashHuntKillType;
 	public static List<string> CashHuntKillQuantity;
-	public static List<string> CashHuntCashTime;
+	public static List<string> CashHuntTime;
 	public static List<string> CashHuntPlayeyPosition;
 	public static List<string> CashHuntMoney;
 	public static List<string> CashHuntObjectiveVal;
@@ -69,8 +69,8 @@ public class HuntListStringCSV : MonoBehaviour
 		CashHuntKillQuantity = new List<string>();
 		CreateItemList(CashHuntKillQuantity,5);
 		
-		CashHuntCashTime = new List<string>();
-		CreateItemList(CashHuntCashTime,6);
+		CashHuntTime = new List<string>();
+		CreateItemList(CashHuntTime,6);
 		
 		CashHuntPlayeyPosition = new List<string>();
 		CreateItemList(CashHuntPlayeyPosition,7);

@@ -129,7 +129,7 @@ public class MissionControl : MonoBehaviour {
 		else if (MissionManager.Hunt_type == 2)
 		{
 			levelTarget = int.Parse(HuntListStringCSV.CashHuntObjectiveVal[ProShopManager.cash_hunt_number -1]);
-			huntObjectTime = HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1].Trim();
+			huntObjectTime = HuntListStringCSV.CashHuntTime[ProShopManager.cash_hunt_number - 1].Trim();
 		}
 		else if (MissionManager.Hunt_type == 3)
 		{
@@ -380,7 +380,7 @@ public class MissionControl : MonoBehaviour {
 	public static string HuntTimeLimit() {
 		if (MissionManager.Hunt_type == 2)
 		{
-			return HuntListStringCSV.CashHuntCashTime[ProShopManager.cash_hunt_number - 1].Trim();
+			return HuntListStringCSV.CashHuntTime[ProShopManager.cash_hunt_number - 1].Trim();
 		}
 		if (MissionManager.Hunt_type == 3)
 		{
