@@ -146,8 +146,7 @@ public class Storage : MonoBehaviour {
 	public const string Stabilizer6Number					= "BowHunter_Stabilizer6Number";			// Stabilizer 6 have or not have
 	
 	/// <summary>
-	/// Optics ownership keys 1 to 6. The optics catalogue lists are declared below but never
-	/// initialised in this class.
+	/// Optics ownership keys 1 to 6. The optics catalogue lists are declared below.
 	/// </summary>
 	public const string Optics1Number						= "BowHunter_Optics1Number";				// Optics1 have or not have
 	public const string Optics2Number						= "BowHunter_Optics2Number";				// Optics2 have or not have
@@ -491,8 +490,7 @@ public class Storage : MonoBehaviour {
 	};
 	
 	/// <summary>
-	/// 36 entries, a different count from BowName; reading by a name index stays in range only up
-	/// to index 33.
+	/// 36 entries, one more than BowName; every name index stays in range.
 	/// </summary>
 	public static List<string> BowFPS=new List<string>{"100 fps", 
 		"100 fps", 
