@@ -28,7 +28,7 @@ public class TrophyRoomManager : MonoBehaviour
 	public GameObject Glow5;
 	public GameObject Glow6;
 	private bool place1filled;
-	private bool palce2filled;
+	private bool place2filled;
 	private bool place3filled;
 	private bool place4filled;
 	private bool place5filled;
@@ -402,9 +402,9 @@ public class TrophyRoomManager : MonoBehaviour
 		
 		if(Obj[1].GetComponent<tk2dSprite>().spriteId == 25)
 			{
-			palce2filled = false;
+			place2filled = false;
 			}else{
-				palce2filled = true;
+				place2filled = true;
 				}
 		
 		if(Obj[2].GetComponent<tk2dSprite>().spriteId == 25)
@@ -446,7 +446,7 @@ public class TrophyRoomManager : MonoBehaviour
 					}
 				}
 			
-		if(palce2filled == true)
+		if(place2filled == true)
 			{
 			Glow2.SetActive(false);
 			}else{
