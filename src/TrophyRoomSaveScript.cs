@@ -12,7 +12,7 @@ public class TrophyRoomSaveScript : MonoBehaviour {
 	public static int trophyRoomPosition4Sprite;
 	public static int trophyRoomPosition5Sprite;
 	public static int trophyRoomPosition6Sprite;
-	int trophyAlive;
+	int trophyRoomStarted;
 	
 	public GameObject[] obj;
 	
@@ -21,11 +21,11 @@ public class TrophyRoomSaveScript : MonoBehaviour {
 	
 		Debug.Log("Trophy pos 1 "+BowHunterMemory.GetTrophyRoomPosition1());
 		// Equivalent to reading the value once: any nonzero value is kept, and zero stays zero.
-		trophyAlive = (BowHunterMemory.GetTrophyRoomStarted())!=0?BowHunterMemory.GetTrophyRoomStarted():0;
+		trophyRoomStarted = (BowHunterMemory.GetTrophyRoomStarted())!=0?BowHunterMemory.GetTrophyRoomStarted():0;
 		
 		// First visit: a stored 0 becomes 25 for display, and then all six saved slots are
 		// overwritten with 25, which clears any values already stored.
-		if( trophyAlive==0)
+		if( trophyRoomStarted==0)
 		{
 			trophyRoomPosition1Sprite = (BowHunterMemory.GetTrophyRoomPosition1())!=0?BowHunterMemory.GetTrophyRoomPosition1():25;
 			trophyRoomPosition2Sprite = (BowHunterMemory.GetTrophyRoomPosition2())!=0?BowHunterMemory.GetTrophyRoomPosition2():25;
