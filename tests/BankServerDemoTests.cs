@@ -25,7 +25,7 @@ public class BankServerDemoTests
 		Assert.True(TestGame.Printed("[url] http://plugins.example/images/androidpluginsunity/androidpluginsdemo.zip"));
 	}
 
-	// Issue 20: a paid "Buy Full Version!" is answered to the demo's own method.
+	// A paid "Buy Full Version!" is answered to the demo's own method.
 	[Fact]
 	public void GuiDemoPaidPurchaseReachesItsCallback()
 	{
@@ -40,7 +40,7 @@ public class BankServerDemoTests
 		Assert.False(TestGame.Printed("has no receiver"));
 	}
 
-	// Issue 20: a tapped text field takes what is typed; the notification sends the typed subject and message.
+	// A tapped text field takes what is typed; the notification sends the typed subject and message.
 	[Fact]
 	public void GuiDemoSendsTheTypedSubjectAndMessage()
 	{

@@ -3,7 +3,7 @@ using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: start, logo/sponsor, profile and main menu (J1-J6) through the host's builders.
+// Start, logo/sponsor, profile and main menu through the host's builders.
 public class StartMenuTests
 {
 	// A launch with the tutorial played (and a saved name, if given), on the profile page or the main menu.

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Issue 12: the trophy room (J6, J7) through the host's builder.
+// The trophy room through the host's builder.
 public class TrophyRoomTests
 {
 	// A player who has cleared huntNumber hunts and has no bow saved yet (the shop not visited).
@@ -100,7 +100,7 @@ public class TrophyRoomTests
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
-	// Issue 16: bow 35, the last the shop sells, has its row in the room's table.
+	// Bow 35, the last the shop sells, has its row in the room's table.
 	[Fact]
 	public void RoomWithBow35ShowsItsNameHeadsAndBackReturns()
 	{
