@@ -126,10 +126,10 @@ public class LevelFailed : MonoBehaviour
 		xpAward.text = "0";
 		// This is the XP still needed to reach the next level. No XP is awarded on a failed hunt.
 		xpToNextLevel.text = (XPLevelManager.maxXp - XPLevelManager.curXp).ToString();
-		// This must run before GetRemainingTime on the next line, because that method parses
+		// This must run before GetTimeUsed on the next line, because that method parses
 		// allowedTime.text.
 		allowedTime.text = MissionControl.HuntTimeLimit();
-		timeUsed.text = GetRemainingTime();
+		timeUsed.text = GetTimeUsed();
 		deerPresent.text = GameManager.numDeersPresent + string.Empty;
 		validKills.text = GameManager.deerKilled + string.Empty;
 		arrowsFired.text = PlayerControlScript.arrowsFired + string.Empty;
@@ -466,7 +466,7 @@ public class LevelFailed : MonoBehaviour
 		}
 	}
 
-	private string GetRemainingTime()
+	private string GetTimeUsed()
 	{
 		// allowedTime.text must already hold the "M:SS" limit, with a single minute digit at index
 		// 0 and seconds at indexes 2 and 3. A limit of ten minutes or more, or text in any other
@@ -476,11 +476,11 @@ public class LevelFailed : MonoBehaviour
 		int totalSeconds = minutes * 60 + seconds;
 		// The result is the limit minus MissionControl.currentTime. For example, "3:45" gives 225
 		// s, and with currentTime 100 the result is 125 s, shown as "02:05".
-		int remaining = totalSeconds - MissionControl.currentTime;
-		// FloorToInt rounds toward negative infinity, so an overrun of 5 s (remaining -5) gives
+		int used = totalSeconds - MissionControl.currentTime;
+		// FloorToInt rounds toward negative infinity, so a time used of -5 s gives
 		// minutes -1 and seconds 55, shown as "-01:55".
-		int remainingMinutes = Mathf.FloorToInt((float)remaining / 60f);
-		int remainingSeconds = Mathf.FloorToInt(remaining - remainingMinutes * 60);
-		return string.Format("{0:00}:{1:00}", remainingMinutes, remainingSeconds);
+		int usedMinutes = Mathf.FloorToInt(used / 60f);
+		int usedSeconds = Mathf.FloorToInt(used - usedMinutes * 60);
+		return string.Format("{0:00}:{1:00}", usedMinutes, usedSeconds);
 	}
 }

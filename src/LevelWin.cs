@@ -165,7 +165,7 @@ public class LevelWin : MonoBehaviour
         {
             timeBonusVal.text = 0.ToString();
         }
-        timeUsed.text = GetRemainingTime();
+        timeUsed.text = GetTimeUsed();
         deerPresent.text = GameManager.numDeersPresent.ToString();
         validKills.text = GameManager.deerKilled.ToString();
         arrowsFired.text = PlayerControlScript.arrowsFired.ToString();
@@ -731,16 +731,16 @@ public class LevelWin : MonoBehaviour
         Trophy_Button.SetActive(true);
     }
 
-    string GetRemainingTime()
+    string GetTimeUsed()
     {
-        int Hours = int.Parse(allowedTime.text.Substring(0, 1));
-        int Minute = int.Parse(allowedTime.text.Substring(2, 2));
+        int minutes = int.Parse(allowedTime.text.Substring(0, 1));
+        int seconds = int.Parse(allowedTime.text.Substring(2, 2));
 
-        int totalTime = Hours * 60 + Minute;
-        int totalRemainingTime = totalTime - MissionControl.missionTime;
+        int totalTime = minutes * 60 + seconds;
+        int usedTime = totalTime - MissionControl.missionTime;
 
-        int currentMinutes = Mathf.FloorToInt(totalRemainingTime / 60f);
-        int currentSeconds = Mathf.FloorToInt(totalRemainingTime - currentMinutes * 60);
+        int currentMinutes = Mathf.FloorToInt(usedTime / 60f);
+        int currentSeconds = Mathf.FloorToInt(usedTime - currentMinutes * 60);
 
         string niceTime = string.Format("{0:00}:{1:00}", currentMinutes, currentSeconds);
 
@@ -750,15 +750,15 @@ public class LevelWin : MonoBehaviour
 
     string GetTimeBonus()
     {
-        int Hours = int.Parse(allowedTime.text.Substring(0, 1));
-        int Minute = int.Parse(allowedTime.text.Substring(2, 2));
+        int minutes = int.Parse(allowedTime.text.Substring(0, 1));
+        int seconds = int.Parse(allowedTime.text.Substring(2, 2));
 
-        int totalTime = Hours * 60 + Minute;
-        int totalRemainingTime = totalTime - MissionControl.currentTime;
+        int totalTime = minutes * 60 + seconds;
+        int usedTime = totalTime - MissionControl.currentTime;
 
-        int currentMinutes = Mathf.FloorToInt((totalTime - totalRemainingTime) / 4 / 2);
+        int bonus = Mathf.FloorToInt((totalTime - usedTime) / 4 / 2);
 
-        string timeBonus = "" + currentMinutes;
+        string timeBonus = "" + bonus;
         return timeBonus;
     }
 
