@@ -53,7 +53,7 @@ public class LevelWin : MonoBehaviour
 
     private bool showingDetails;
     private float xp_difference;
-    private int nextLevel;
+    private int nextLevelXp;
 
     /* Screenshot to capture*/
 
@@ -114,8 +114,8 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
-                xp_difference = nextLevel - XPLevelManager.curXp;
+                nextLevelXp = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
+                xp_difference = nextLevelXp - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
 
@@ -132,8 +132,8 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
-                xp_difference = nextLevel - XPLevelManager.curXp;
+                nextLevelXp = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
+                xp_difference = nextLevelXp - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
 
@@ -149,8 +149,8 @@ public class LevelWin : MonoBehaviour
             }
             else
             {
-                nextLevel = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
-                xp_difference = nextLevel - XPLevelManager.curXp;
+                nextLevelXp = int.Parse(XPLevelManager.XPLevelList[System.Math.Min(XPLevelManager.level + 1, XPLevelManager.XPLevelList.Count - 1)]);
+                xp_difference = nextLevelXp - XPLevelManager.curXp;
                 xp_difference = xp_difference - 100;
             }
 
