@@ -217,12 +217,12 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 		int minutes=int.Parse(rawString.Substring(0,1));
 		int seconds=int.Parse (rawString.Substring(2,2));
 
-		int totalElapsedTime= (minutes *60 + seconds);
+		int timeLimit= (minutes *60 + seconds);
 
 		// MissionControl.currentTime is treated as seconds remaining, so this is seconds used.
-		int timeTaken=totalElapsedTime -MissionControl.currentTime;
+		int timeTaken=timeLimit -MissionControl.currentTime;
 
-		int timeVal=(totalElapsedTime-timeTaken)*100/totalElapsedTime;
+		int timeVal=(timeLimit-timeTaken)*100/timeLimit;
 
 
 	return timeVal;
@@ -233,11 +233,11 @@ public class EncouragementScreenTextScript : MonoBehaviour {
 		int minutes=int.Parse(rawString.Substring(0,1));
 		int seconds=int.Parse (rawString.Substring(2,2));
 		
-		int totalElapsedTime= (minutes *60 + seconds);
+		int timeLimit= (minutes *60 + seconds);
 		
-		int timeTaken=totalElapsedTime -MissionControl.currentTime;
+		int timeTaken=timeLimit -MissionControl.currentTime;
 
-		return totalElapsedTime-timeTaken;
+		return timeLimit-timeTaken;
 	}
 
 	/// <summary>
