@@ -317,8 +317,8 @@ public class PlayerControlScript : MonoBehaviour {
 			playerCamera.GetComponent<PP_NightVisionViewer>().enabled = false;
 			thermalCamera.SetActive(false);
 
-			if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-				((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+			if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+				gunHanddle.CurrentGun.transform.animation.Play("Idle");
 			}
 		}
 		if (ProShopManager.ProgressionHuntNumber == 0) {
@@ -489,8 +489,8 @@ public class PlayerControlScript : MonoBehaviour {
 				gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
 				playerCamera.GetComponent<PP_SinCity>().enabled = false;
 				thermalCamera.SetActive(false);
-				if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-					((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+				if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+					gunHanddle.CurrentGun.transform.animation.Play("Idle");
 				}
 				shootButton.isActivated = false;
 			}
@@ -503,8 +503,8 @@ public class PlayerControlScript : MonoBehaviour {
 				// Otherwise any open prompt flag is cleared.
 				if (ThrowFood.saltlickNumber == 0) {
 					gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
-					if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-						((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+					if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+						gunHanddle.CurrentGun.transform.animation.Play("Idle");
 					}
 					saltlickButton.buttonState = EasyButton.ButtonState.Up;
 					if (EncouragementScreenScript.isLevelUp == false && EncouragementScreenScript.isLevelFailed == false && GameManager.isLevelUp == false && GameManager.isLevelFailed == false)
@@ -536,7 +536,7 @@ public class PlayerControlScript : MonoBehaviour {
 				// throwing and its buttons. The jump button is hidden, so this happens only once
 				// per scene.
 				player.transform.position += new Vector3(5,0,5);
-				((ThrowFood)playerCamera.GetComponent<ThrowFood>()).enabled = false;
+				playerCamera.GetComponent<ThrowFood>().enabled = false;
 			}
 
 			if (cornButton.buttonState == EasyButton.ButtonState.Down)
@@ -547,8 +547,8 @@ public class PlayerControlScript : MonoBehaviour {
 				if (ThrowFood.cornNumber == 0) {
 					
 					gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
-					if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-						((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+					if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+						gunHanddle.CurrentGun.transform.animation.Play("Idle");
 					}
 					cornButton.buttonState = EasyButton.ButtonState.Up;
 					if (EncouragementScreenScript.isLevelUp == false && EncouragementScreenScript.isLevelFailed == false && GameManager.isLevelUp == false && GameManager.isLevelFailed == false)
@@ -604,9 +604,9 @@ public class PlayerControlScript : MonoBehaviour {
 					// otherwise only with an empty quiver.
 					if(gunHanddle.Guns[gunHanddle.GunIndex].Zooming)
 					{
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Zoom")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Zoom");
-							((Transform)(gunHanddle.CurrentGun).transform).animation["Zoom"].wrapMode = WrapMode.ClampForever;
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Zoom")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Zoom");
+							gunHanddle.CurrentGun.transform.animation["Zoom"].wrapMode = WrapMode.ClampForever;
 						}
 						shootButton.isActivated = true;
 						if(IsTutorialStep("Zoom"))
@@ -616,8 +616,8 @@ public class PlayerControlScript : MonoBehaviour {
 					}
 					else
 					{
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Idle");
 						}
 						if(IsTutorialStep("Zoom"))
 						{
@@ -642,16 +642,16 @@ public class PlayerControlScript : MonoBehaviour {
 					gunHanddle.Zoom();
 					if(gunHanddle.Guns[gunHanddle.GunIndex].Zooming)
 					{
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Zoom")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Zoom");
-							((Transform)(gunHanddle.CurrentGun).transform).animation["Zoom"].wrapMode = WrapMode.ClampForever;
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Zoom")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Zoom");
+							gunHanddle.CurrentGun.transform.animation["Zoom"].wrapMode = WrapMode.ClampForever;
 						}
 						shootButton.isActivated = true;
 					}
 					else
 					{
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Idle");
 						}
 					}
 				}
@@ -746,8 +746,8 @@ public class PlayerControlScript : MonoBehaviour {
 
 						}
 
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Idle");
 						}
 						if(ArrowCount == 0)
 						{
@@ -766,8 +766,8 @@ public class PlayerControlScript : MonoBehaviour {
 							StartCoroutine(WaitForInGamePurchase(0.05f,2));
 						}
 						gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Idle");
 						}
 						if(ArrowCount == 0)
 						{
@@ -794,8 +794,8 @@ public class PlayerControlScript : MonoBehaviour {
 
 						}
 
-						if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-							((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+						if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+							gunHanddle.CurrentGun.transform.animation.Play("Idle");
 						}
 					}
 				}
@@ -821,8 +821,8 @@ public class PlayerControlScript : MonoBehaviour {
 						else
 						{
 							gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
-							if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-								((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+							if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+								gunHanddle.CurrentGun.transform.animation.Play("Idle");
 							}
 							infraredButton.buttonState = EasyButton.ButtonState.Up;
 							if (EncouragementScreenScript.isLevelUp == false && EncouragementScreenScript.isLevelFailed == false && GameManager.isLevelUp == false && GameManager.isLevelFailed == false)
@@ -876,8 +876,8 @@ public class PlayerControlScript : MonoBehaviour {
 						else
 						{
 							gunHanddle.Guns[gunHanddle.GunIndex].Zooming = false;
-							if (!((Transform)(gunHanddle.CurrentGun).transform).animation.IsPlaying("Idle")) {
-								((Transform)(gunHanddle.CurrentGun).transform).animation.Play("Idle");
+							if (!gunHanddle.CurrentGun.transform.animation.IsPlaying("Idle")) {
+								gunHanddle.CurrentGun.transform.animation.Play("Idle");
 							}
 							thermalButton.buttonState = EasyButton.ButtonState.Up;
 							if (EncouragementScreenScript.isLevelUp == false && EncouragementScreenScript.isLevelFailed == false && GameManager.isLevelUp == false && GameManager.isLevelFailed == false)
