@@ -204,7 +204,7 @@ public class GameManager : MonoBehaviour {
     {
 		Time.timeScale = 0;
 		yield return new WaitForEndOfFrame ();
-		tex.ReadPixels( new Rect ( 0f, 0f, (float)width, (float)height ), 0, 0 );
+		tex.ReadPixels( new Rect ( 0f, 0f, width, height ), 0, 0 );
 		tex.Apply();
 		Time.timeScale = 1;
 		StartCoroutine (ShowSharePrompt (0.1f));                

@@ -43,7 +43,7 @@ public class PauseScreen : MonoBehaviour
 		bow_price=bow_price/2;
 
 		// The displayed skip price and the amount charged are both bow_price, not skip_price.
-		skip_price=int.Parse(MissionControl.objectiveVal.ToString())+100;
+		skip_price=MissionControl.objectiveVal+100;
 		skipValue.text=bow_price.ToString();
 		// The prompt's active state is reapplied every frame from the flag, so setting the flag
 		// alone is enough to show or hide it.
