@@ -183,9 +183,8 @@ public class InGamePurchaseScreen : MonoBehaviour
 	/// Prices are stored as strings and parsed each time, so a non-numeric entry such as "na" would
 	/// throw in int.Parse.
 	/// </summary>
-	public void PurchaseArrow(int purchase_type1)
+	public void PurchaseArrow(int purchase_type)
 	{
-		int purchase_type = purchase_type1;
 		// Same 1 to 18 mapping as DisplayArrowPrice: index is arrowEquipped - 1. With 250 cash and
 		// a price of "100", the check passes and 150 is left and saved.
 		switch(ProShopManager.arrowEquipped)
