@@ -13,8 +13,8 @@ namespace ProFlares
 			// Scaling by distance makes the pull grow with the square of the distance: at 100
 			// units the factor is 1 times force times the offset.
 			float distance = Vector3.Distance(transform.position, target.position) * 0.01f;
-			Vector3 HeadSpeed = target.position - transform.position;
-			rigidbody.AddForce(HeadSpeed * (force * distance), mode);
+			Vector3 offset = target.position - transform.position;
+			rigidbody.AddForce(offset * (force * distance), mode);
 		}
 	}
 }
