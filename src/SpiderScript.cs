@@ -20,7 +20,7 @@ public class SpiderScript : MonoBehaviour {
 		// up or down. Climbing continues until y passes endPosition.y.
 		if(transform.position.y <= endPosition.y && moveUp)
 		{
-			transform.Translate(new Vector3(0, 0, 1)  * Time.deltaTime);
+			transform.Translate(Vector3.forward  * Time.deltaTime);
 		}else
 		{
 			// Past the top, or not climbing, switch to descending so the block below moves it
@@ -35,7 +35,7 @@ public class SpiderScript : MonoBehaviour {
 		}
 		if(transform.position.y >= startPosition.y && moveDown)
 		{
-			transform.Translate(new Vector3(0, 0, 1)  * Time.deltaTime);
+			transform.Translate(Vector3.forward  * Time.deltaTime);
 		}else
 		{
 			// At or below the start height, turn around and climb again.
