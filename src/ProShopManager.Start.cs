@@ -9,8 +9,8 @@ public partial class ProShopManager : MonoBehaviour
 		// GUILayout.
 		useGUILayout = false;
 		
-		// -1 is SleepTimeout.NeverSleep, so the device screen stays on while the shop is open.
-		Screen.sleepTimeout = (-1);
+		// The device screen stays on while the shop is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		ShowEnergyParticle = false;
 		
@@ -304,7 +304,7 @@ public partial class ProShopManager : MonoBehaviour
 		}
 		else
 		{
-			total_interval_store = double.Parse("0");
+			total_interval_store = 0;
 		}
 		
 		// When no previous time was saved, binary_prevtime is 0 and the energy refill below is
