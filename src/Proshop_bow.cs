@@ -336,9 +336,7 @@ public bool downSwipe;
 				bank_button.active =false;
 
 	MouseEventCall();
-	WeaponRotate weapon_script;
-	weapon_script = Bow.GetComponent<WeaponRotate>() as WeaponRotate;
-	weapon_script.enabled = false;
+	Bow.GetComponent<WeaponRotate>().enabled = false;
 	
 		if(leftSwipe == true)
 		{
@@ -390,9 +388,7 @@ public bool downSwipe;
 		//---============================================================================
 			if(zoomout==true)
 		{	
-				WeaponRotate weapon_script;
-	weapon_script = Bow.GetComponent<WeaponRotate>() as WeaponRotate;
-	weapon_script.enabled = true;	
+				Bow.GetComponent<WeaponRotate>().enabled = true;
 				if(ProShopManager.isAreaSelection==false)
 				hunt_button.active =true;
 				back_button.active =true;
@@ -435,9 +431,7 @@ public bool downSwipe;
 	{
 	    
 	    
-	    WeaponRotate weapon_script;
-	    weapon_script = Bow.GetComponent<WeaponRotate>() as WeaponRotate;
-	    weapon_script.enabled = false;
+	    Bow.GetComponent<WeaponRotate>().enabled = false;
 
 	    InstructionText.SetActive(false);
 
@@ -466,9 +460,7 @@ public bool downSwipe;
 	{
 	    
 	    
-	   WeaponRotate weapon_script;
-	    weapon_script = Bow.GetComponent<WeaponRotate>() as WeaponRotate;
-	    weapon_script.enabled = true;
+	   Bow.GetComponent<WeaponRotate>().enabled = true;
 
 	    InstructionText.SetActive(true);
 
