@@ -8,8 +8,8 @@ public class Proshop_bow : MonoBehaviour {
 
     private int tapCount;
     private int timer;
-    private int time1;
-    private int time2;
+    private int pressTime;
+    private int lastPressTime;
     private bool tapped;
     public  Vector2 firstPressPos;
     public   Vector2 secondPressPos;
@@ -34,10 +34,10 @@ public bool downSwipe;
    
    public GameObject Bow;
    
-   private int i;
-   private int j;
-   private int k;
-   private int l;
+   private int leftSwipeFrames;
+   private int rightSwipeFrames;
+   private int upSwipeFrames;
+   private int downSwipeFrames;
    
    public  static bool ClearScreen =true;
    
@@ -78,12 +78,12 @@ public bool downSwipe;
             // release ends once zoomed in.
             firstPressPos = new Vector2(Input.mousePosition.x,Input.mousePosition.y);
 
-            time1 = timer;
+            pressTime = timer;
 
 
             // A press within 15 counted frames of the previous one is a double tap; only a double
             // tap on the collider named "Bow_area" flips ClearScreen.
-            if (time1 - time2 < 15)
+            if (pressTime - lastPressTime < 15)
             {
                 RaycastHit hit;
                 // Uses the component's own camera property, so this object needs a Camera for the
@@ -98,7 +98,7 @@ public bool downSwipe;
             }
             
             // Each press becomes the reference for the next one, so three quick taps toggle twice.
-            time2 = time1;
+            lastPressTime = pressTime;
             tapCount++;
        }
 		if (Input.GetMouseButtonUp(0)) {
@@ -342,21 +342,21 @@ public bool downSwipe;
 		{
 			// Each swipe keeps rotating for about 200 frames at half a degree per frame, roughly
 			// 100 degrees, then stops and resets its counter.
-			i++;
-			if(i > 200)
+			leftSwipeFrames++;
+			if(leftSwipeFrames > 200)
 			{
 				leftSwipe = false;
-				i = 0;
+				leftSwipeFrames = 0;
 			}
 			Bow.transform.Rotate(Vector3.forward,-0.5f);
 		}	
 		if(rightSwipe == true)
 		{
-			j++;
-			if(j > 200)
+			rightSwipeFrames++;
+			if(rightSwipeFrames > 200)
 			{
 				rightSwipe = false;
-				j = 0;
+				rightSwipeFrames = 0;
 			}
 			Bow.transform.Rotate(Vector3.forward,0.5f);
 		}
@@ -364,21 +364,21 @@ public bool downSwipe;
 		// axis.
 		if(upSwipe == true)
 		{
-			k++;
-			if(k > 200)
+			upSwipeFrames++;
+			if(upSwipeFrames > 200)
 			{
 				upSwipe = false;
-				k = 0;
+				upSwipeFrames = 0;
 			}
 			Bow.transform.Rotate(Vector3.up,0.5f);
 		}
 		if(downSwipe == true)
 		{
-			l++;
-			if(l > 200)
+			downSwipeFrames++;
+			if(downSwipeFrames > 200)
 			{
 				downSwipe = false;
-				l = 0;
+				downSwipeFrames = 0;
 			}
 			Bow.transform.Rotate(Vector3.up,-0.5f);
 		}
@@ -542,13 +542,13 @@ public bool downSwipe;
 		{
 			leftSwipe = true;
 			rightSwipe = false;
-			i = 0;
+			leftSwipeFrames = 0;
 		}
 		if (currentSwipe.x > 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
 		{
 			rightSwipe = true;
 			leftSwipe = false;
-			j = 0;
+			rightSwipeFrames = 0;
 		}
 		
 		// An upward drag sets downSwipe and a downward drag sets upSwipe, so the flag names run
@@ -556,12 +556,12 @@ public bool downSwipe;
 		if (currentSwipe.y > 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 		{upSwipe = false;
 				downSwipe= true;
-				l = 0;
+				downSwipeFrames = 0;
 		}
 		if (currentSwipe.y < 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 		{upSwipe = true;
 				downSwipe= false;
-				k = 0;
+				upSwipeFrames = 0;
 		}
 		
 		
