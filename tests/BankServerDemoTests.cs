@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Issue 13: the bank page and billing, the server reports, the Android plugin demo screen.
+// The bank page and billing, the server reports, the Android plugin demo screen.
 public class BankServerDemoTests
 {
 	static void Tap(string name) { Assert.True(UnityPlayer.Tap(name), name); UnityPlayer.Wait(0.5f); }
@@ -72,7 +72,7 @@ public class BankServerDemoTests
 		Assert.True(cash == Storage.totalMoney && cash == BowHunterMemory.GetOBuck() && gold == Storage.totalGold && gold == BowHunterMemory.GetGold());
 	}
 
-	// Issue 20: each bank pack asks billing; unpaid leaves the money as it was, a paid pack's gold is credited, saved and shown.
+	// Each bank pack asks billing; unpaid leaves the money as it was, a paid pack's gold is credited, saved and shown.
 	[Fact]
 	public void BankPacksAnswerUnpaidAndAPaidPackCreditsItsGold()
 	{

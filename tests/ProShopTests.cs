@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Issue 8: the pro shop's pages, choosing, buying and equipping (J8-J13) through the host's builder.
+// The pro shop's pages, choosing, buying and equipping through the host's builder.
 public class ProShopTests
 {
 	// A player with this cash and gold; prefs presets them before the shop starts.
@@ -200,7 +200,7 @@ public class ProShopTests
 		Assert.True(Shows("Button_Hunter: sprite 22"));
 	}
 
-	// Issue 16: the not-enough prompts close with a tap; the energy drink and munch sell for gold;
+	// The not-enough prompts close with a tap; the energy drink and munch sell for gold;
 	// the worn outfit is kept.
 	[Theory]
 	[InlineData("BowCashButton", "MoneyPrompt")]

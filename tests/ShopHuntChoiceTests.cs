@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Issue 9: bow repair, energy, free arrows, choosing and starting a hunt (J14-J17) through the host's ProShop builder.
+// Bow repair, energy, free arrows, choosing and starting a hunt through the host's ProShop builder.
 public class ShopHuntChoiceTests
 {
 	// A player at progression hunt phn with bow and arrow number gear owned and equipped.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 5: the XP table shipped in src/Data, read by XP_LevelCSV and XPLevelManager.Awake in the shop.
+// The XP table shipped in src/Data, read by XP_LevelCSV and XPLevelManager.Awake in the shop.
 public class XPLevelTests
 {
 	[Fact]
